@@ -11,6 +11,12 @@ namespace CyleDor.MJUIContent
     /// </summary>
     public class NoticeWindow: DorbeRio.Forms.MJAlphaBlendingForm
     {
+        public NoticeWindow()
+        {
+            InitializeComponent();
+            initialize();
+        }
+
         /// <summary>
         /// Creates and lays out the controls of the window.
         /// </summary>

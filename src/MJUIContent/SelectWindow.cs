@@ -13,6 +13,27 @@ namespace CyleDor.MJUIContent
         /// </summary>
         int lastSelect = 0;
 
+        public SelectWindow()
+        {
+            InitializeComponent();
+            initialize();
+        }
+
+        /// <summary>
+        /// The selection that the button whose name has the given string code stands for, as
+        /// OnSelectButtonClick sets it; -1 for the close button and any other code.
+        /// </summary>
+        public static int MapCodeToValue(int code)
+        {
+            switch (code)
+            {
+                case 1480: return 0;
+                case 1492: return 1;
+                case 1504: return 2;
+                default: return -1;
+            }
+        }
+
         public int LastSelect
         {
             get { return lastSelect; }

@@ -54,7 +54,7 @@ namespace CyleDor.MJUIContent
             launchWorker.DoWork += new DoWorkEventHandler(LaunchWorker_DoWork);
             launchWorker.WorkerReportsProgress = true;
             launchWorker.WorkerSupportsCancellation = true;
-            launchWorker.ProgressChanged += new ProgressChangedEventHandler(LaunchWorker_ProgressChanged);
+            launchWorker.ProgressChanged += new ProgressChangedEventHandler(OnProgressChanged);
             launchWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(RunVersionCheck);
             CallRunProgress(this, launchWorker);
         }

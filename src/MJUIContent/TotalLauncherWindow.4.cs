@@ -67,7 +67,7 @@ namespace CyleDor.MJUIContent
             backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
             backgroundWorker1.WorkerReportsProgress = true;
             backgroundWorker1.WorkerSupportsCancellation = true;
-            backgroundWorker1.ProgressChanged += new ProgressChangedEventHandler(backgroundWorker1_ProgressChanged);
+            backgroundWorker1.ProgressChanged += new ProgressChangedEventHandler(OnProgressChanged);
             backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(LaunchFastPing);
 
             CallRunProgress(this, backgroundWorker1);

@@ -1,12 +1,9 @@
 using CyleDor.Connector;
 using CyleDor.DorbeRio.Controls;
 using CyleDor.DorbeRio.Forms;
-using CyleDor.MJBuff;
-using CyleDor.MJBuff.brejwioufbwuifbiu;
 using CyleDor.MJCommons;
 using CyleDor.MJFileInfo;
 using CyleDor.MJIO;
-using CyleDor.MJWindowAnimator;
 using asdfkjlksdfkjlsdfkle.Properties;
 using System;
 using System.ComponentModel;

@@ -24,7 +24,7 @@ namespace CyleDor.MJUIContent
 		private IContainer components;
 		private DorbeRioButton buttonCancel;
 		private DorbeRioButton buttonStart;
-		private DorbeRioButton buttonOption;
+		private DorbeRioButton buttonInfo;
 		private DorbeRioButton buttonClose;
 		private DorbeRioButton buttonMinimize;
 		private DorbeRioButton buttonHelp;

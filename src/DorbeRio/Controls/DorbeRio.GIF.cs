@@ -11,6 +11,11 @@ namespace CyleDor.DorbeRio.Controls
         private Image _currentImage;
         private bool _isHoverGIF;
 
+        public DorbeRioGIF()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             SuspendLayout();

@@ -30,8 +30,8 @@ namespace CyleDor.DorbeRio.Controls
         }
 
         /// <summary>
-        /// Needs a non-zero size and both LabelFont and LabelColor set, since the font and brush
-        /// are passed straight to DrawString.
+        /// Needs a non-zero size, and once there is text, both LabelFont and LabelColor set, since
+        /// the font and brush are passed straight to DrawString.
         /// </summary>
         private void DorbeRioLabel_PaintUI()
         {
@@ -52,7 +52,8 @@ namespace CyleDor.DorbeRio.Controls
                 graph.DrawImage(base._baseImage, 0, 0, this.Width, this.Height);
             }
 
-            graph.DrawString(this.labelText, this.labelFont, this.g_labelBrush, new RectangleF(0, 0, this.Width, this.Height), this.sf);
+            if (!string.IsNullOrEmpty(this.labelText))
+                graph.DrawString(this.labelText, this.labelFont, this.g_labelBrush, new RectangleF(0, 0, this.Width, this.Height), this.sf);
 
             graph.Dispose();
 

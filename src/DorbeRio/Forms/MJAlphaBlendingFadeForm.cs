@@ -15,6 +15,12 @@ namespace CyleDor.DorbeRio.Forms
 	/// </summary>
 	public class MJAlphaBlendingFadeForm : MJAlphaBlendingForm
 	{
+		public MJAlphaBlendingFadeForm()
+		{
+			InitializeComponent();
+			initialize();
+		}
+
 		#region Properties
 
 		/// <summary>

@@ -17,6 +17,13 @@ namespace CyleDor.DorbeRio.Forms
         protected CyleDor.DorbeRio.Controls.DorbeRioTick mbcTotalTick;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public MJAlphaBlendingProgressForm()
+        {
+            InitializeComponent();
+            initialize();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MJAlphaBlendingProgressForm));
@@ -88,6 +95,22 @@ namespace CyleDor.DorbeRio.Forms
                     _step = (mbcNowTick.BackgroundImage.Width) * 0.01;
             }
         }        
+
+        void _ProgressChangedEventHandler(object sender, ProgressChangedEventArgs e)
+        {
+            moveTick(e, mbcNowTick, mbcTotalTick, _step);
+            updateWindow();
+        }
+
+        /// <summary>
+        /// A tick shows its percent as its width, step pixels a percent: the total tick when the
+        /// state says TOTAL_PERCENTAGE, the current one otherwise.
+        /// </summary>
+        internal static void moveTick(ProgressChangedEventArgs e, CyleDor.DorbeRio.Controls.DorbeRioTick nowTick, CyleDor.DorbeRio.Controls.DorbeRioTick totalTick, double step)
+        {
+            CyleDor.DorbeRio.Controls.DorbeRioTick tick = PROGRESS_SEPARATE.TOTAL_PERCENTAGE.Equals(e.UserState) ? totalTick : nowTick;
+            tick.Width = (int)(e.ProgressPercentage * step);
+        }
 
         void _RunWorkerCompletedHandler(object sender, RunWorkerCompletedEventArgs e)
         {

@@ -21,6 +21,13 @@ namespace CyleDor.MJCommons.MJLogView
         private string mText;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public MJLMessageBox()
+        {
+            InitializeComponent();
+            initialize();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void show(string message)
         {
             Form form = Startup.AppContext.MainForm;

@@ -18,6 +18,12 @@ namespace CyleDor.MJCommons.MJLogView
         private string quest;
         private Form parent;
 
+        public MJLQuestionBox()
+        {
+            InitializeComponent();
+            initialize();
+        }
+
         private string Quest
         {
             get { return quest; }
