@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CyleDor.Connector;
 using CyleDor.MJUIContent;
+using GameServer;
 using StartupLoader;
 using Xunit;
 
@@ -63,6 +64,27 @@ namespace CyleDor.Tests
             }
             if (failure != null)
                 throw new Exception(failure.Message, failure);
+        }
+
+        /// <summary>
+        /// Runs body on the UI thread in a new working folder, with the game server stand-in
+        /// serving (every page but those named with their data).
+        /// </summary>
+        public static void Serve(Action<string> body, params string[] withoutData)
+        {
+            using (Folder folder = new Folder())
+            {
+                Server server = new Server(withoutData);
+                server.Start();
+                try
+                {
+                    Run(() => body(folder.Path));
+                }
+                finally
+                {
+                    server.Stop();
+                }
+            }
         }
 
         static IEnumerable<Form> Cast(this FormCollection forms)
