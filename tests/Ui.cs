@@ -60,7 +60,7 @@ namespace CyleDor.Tests
                         done.Set();
                     }
                 });
-                done.WaitOne();
+                Assert.True(done.WaitOne(TimeSpan.FromMinutes(1)), "the UI thread hangs");
             }
             if (failure != null)
                 throw new Exception(failure.Message, failure);
