@@ -24,27 +24,38 @@ namespace CyleDor.Tests
         }
 
         [Fact]
-        public void ConnectWithoutPatchUpdatesTheClientStartsItAtTheChosenAddressThenThrottles()
+        public void ConnectPatchesUpdatesTheClientAndStartsItAtTheChosenAddressAndThrottles()
         {
             Ui.Serve(folder =>
             {
                 TotalLauncherWindow window = Ui.Launcher();
                 string clientLog = Path.Combine(folder, "client.log");
-                // No patch; the client-update notice; the server selection closed without a
-                // click, which keeps the first server.
-                using (Dialogs dialogs = new Dialogs(Dialogs.Click("NoBTN"), Dialogs.Click("ButtonOK"), form => form.Close()))
+                // Patch; the client-update notice; the server selection closed without a click,
+                // which keeps the first server.
+                using (Dialogs dialogs = new Dialogs(Dialogs.Click("YesBTN"), Dialogs.Click("ButtonOK"), form => form.Close()))
                 {
                     Ui.Click(window, "buttonConnect");
                     Ui.Until(() => Lines(clientLog).Length == 1);
-                    Assert.Equal(settings.Host + " 2000", Lines(clientLog)[0]);
+                    Assert.Equal("started: " + settings.Host + " 2000", Lines(clientLog)[0]);
                     Assert.Equal(new[] { "MJLQuestionBox", "MJLMessageBox", "SelectWindow" }, dialogs.Seen);
-                    Assert.False(Directory.Exists(Path.Combine(folder, "patch")));
+                    Assert.True(File.Exists(Path.Combine(folder, "patch", "notice.txt")));
+                    Ui.Until(() => Ui.Field<bool>(window, "isActive"));
 
                     // A second click within 25 seconds only shows the throttle message.
-                    Ui.Until(() => Ui.Field<bool>(window, "isActive"));
                     Ui.Click(window, "buttonConnect");
                     Assert.Equal(4, dialogs.Seen.Count);
                     Assert.NotEqual("MJLQuestionBox", dialogs.Seen[3]);
+                }
+
+                // Later, declining the patch goes straight on; the client is up to date now.
+                typeof(TotalLauncherWindow).GetField("lastCheckTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(window, DateTime.Now.AddSeconds(-30));
+                Directory.Delete(Path.Combine(folder, "patch"), true);
+                using (Dialogs dialogs = new Dialogs(Dialogs.Click("NoBTN"), form => form.Close()))
+                {
+                    Ui.Click(window, "buttonConnect");
+                    Ui.Until(() => Lines(clientLog).Length == 2);
+                    Assert.Equal(new[] { "MJLQuestionBox", "SelectWindow" }, dialogs.Seen);
+                    Assert.False(Directory.Exists(Path.Combine(folder, "patch")));
                 }
             });
         }

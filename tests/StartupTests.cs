@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using CyleDor.Connector;
 using CyleDor.DorbeRio.Controls;
 using CyleDor.MJUIContent;
@@ -119,6 +120,21 @@ namespace CyleDor.Tests
                 MJServerInfo before = ServerInfo;
                 Ui.Click(window, "buttonMinimize");
                 Ui.Until(() => ServerInfo != before);
+            });
+        }
+
+        [Fact]
+        public void DownloadButtonShowsTheStatusMessageOverItself()
+        {
+            Ui.Serve(folder =>
+            {
+                TotalLauncherWindow window = Ui.Launcher();
+                Control shownOver = null;
+                Ui.Field<ToolTip>(window, "statusToolTip").Popup += (sender, e) => shownOver = e.AssociatedControl;
+                Ui.Field<DorbeRioLabel>(window, "labelMessage").LabelMessage = "status";
+                Ui.Click(window, "buttonDownload");
+                Ui.Until(() => shownOver != null);
+                Assert.Same(Ui.Field<DorbeRioButton>(window, "buttonDownload"), shownOver);
             });
         }
 

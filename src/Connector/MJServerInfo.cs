@@ -25,22 +25,22 @@ namespace CyleDor.Connector
                     case 1: v.Homepage = r.rStr(); break;
                     case 2: v.Notice = r.rStr(); break;
                     case 3: v.NoticeColor = r.rColor(); break;
-                    case 4: v.FontName = r.rStr(); break;
-                    case 5: v.FontSize = r.rFloat(); break;
+                    case 4: v.fontName = r.rStr(); break;
+                    case 5: v.fontSize = r.rFloat(); break;
                     case 6: v.Music = r.rStr(); break;
                     case 7: v.Patch.Url = r.rStr(); break;
                     case 8: v.Patch.Ver = r.rStr(); break;
                     case 9: v.Linbin.Url = r.rStr(); break;
                     case 10: v.Linbin.Ver = r.rStr(); break;
                     case 11: addresses.Add(new MJIPv4(r.rStr(), r.rInt())); break;
-                    case 12: v.CRC = r.rStr(); break;
+                    case 12: v.crc = r.rStr(); break;
                     // The value's width is unknown, so nothing after an unknown code can be read.
                     default: return null;
                 }
             }
             v.Addresses = addresses.ToArray();
 
-            if (string.IsNullOrEmpty(v.CRC) || MJCryptor.toHashString(MJCryptor.uEncryptS(url)).CompareTo(v.CRC) != 0)
+            if (string.IsNullOrEmpty(v.crc) || MJCryptor.toHashString(MJCryptor.uEncryptS(url)).CompareTo(v.crc) != 0)
             {
                 return null;
             }
@@ -51,13 +51,14 @@ namespace CyleDor.Connector
         public string Homepage { get; set; }
         public string Notice { get; set; }
         public Color NoticeColor { get; set; }
-        public string FontName { get; set; }
-        public float FontSize { get; set; }
         public string Music { get; set; }
         public MJFileInfo.MJFileInfo Patch { get; set; }
         public MJFileInfo.MJFileInfo Linbin { get; set; }
         public MJIPv4[] Addresses { get; set; }
-        public string CRC { get; set; }
+
+        private string fontName;
+        private float fontSize;
+        private string crc;
 
         private MJServerInfo()
         {
@@ -65,7 +66,7 @@ namespace CyleDor.Connector
 
         public Font createFont()
         {
-            return new Font(FontName, FontSize);
+            return new Font(fontName, fontSize);
         }
     }
 }

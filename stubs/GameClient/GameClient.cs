@@ -11,7 +11,7 @@ namespace GameClient
         public static void Main(string[] args)
         {
             string path = Assembly.GetExecutingAssembly().Location;
-            File.AppendAllText(Path.ChangeExtension(path, ".log"), string.Join(" ", args) + Environment.NewLine);
+            File.AppendAllText(Path.ChangeExtension(path, ".log"), "started: " + string.Join(" ", args) + Environment.NewLine);
         }
     }
 }
