@@ -14,8 +14,8 @@ namespace CyleDor.Tests
 {
     public class DataTests
     {
-        const string ListUrl = "http://127.0.0.1:18080/list1.html";
-        const string ServerUrl = "http://127.0.0.1:18080/server.html";
+        static readonly string ListUrl = settings.getUrl("/list1.html");
+        static readonly string ServerUrl = settings.getUrl("/server.html");
 
         [Fact]
         public void BinaryReaderReadsEachType()
