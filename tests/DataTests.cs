@@ -87,19 +87,28 @@ namespace CyleDor.Tests
             {
                 using (ZipArchive zip = ZipFile.Open(Path.Combine(folder.Path, "patch.zip"), ZipArchiveMode.Create))
                 {
-                    foreach (string name in new[] { "a/b.txt", "../escaped.txt" })
+                    foreach (string name in new[] { "a/b.txt", "../escaped.txt", "c.txt" })
                         using (StreamWriter writer = new StreamWriter(zip.CreateEntry(name).Open()))
                             writer.Write(name);
                 }
                 MJZipDecoder decoder = new MJZipDecoder();
                 decoder.fInfo = new MJFileInfo.MJFileInfo { Url = "http://x/patch.zip" };
 
-                Assert.True(decoder.decodeSync());
+                // The archive is only read, so another reader holding it open does not stop it.
+                using (new FileStream(decoder.fInfo.getTotalPath(), FileMode.Open, FileAccess.Read, FileShare.Read))
+                    Assert.True(decoder.decodeSync());
                 Assert.Equal("a/b.txt", File.ReadAllText(Path.Combine(folder.Path, "a", "b.txt")));
                 Assert.False(File.Exists(Path.Combine(folder.Path, "..", "escaped.txt")));
 
+                // A file that can't be written fails the whole, after the other entries.
                 Exception error = null;
                 decoder.Error = e => error = e;
+                File.Delete(Path.Combine(folder.Path, "c.txt"));
+                using (new FileStream(Path.Combine(folder.Path, "a", "b.txt"), FileMode.Open, FileAccess.Read, FileShare.None))
+                    Assert.False(decoder.decodeSync());
+                Assert.IsType<IOException>(error);
+                Assert.Equal("c.txt", File.ReadAllText(Path.Combine(folder.Path, "c.txt")));
+
                 decoder.fInfo.Url = "http://x/missing.zip";
                 Assert.False(decoder.decodeSync());
                 Assert.IsType<FileNotFoundException>(error);

@@ -1,7 +1,10 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Threading;
 using CyleDor.DorbeRio;
+using CyleDor.DorbeRio.Controls;
 using CyleDor.DorbeRio.Forms;
 using CyleDor.MJCommons.MJLogView;
 using Xunit;
@@ -51,6 +54,15 @@ namespace CyleDor.Tests
                 Assert.False(form.IsDisposed);
                 Ui.Until(() => form.IsDisposed);
                 Assert.Equal(0, form.CurrentOpacity);
+
+                // A close during the fade-in waits for it, then fades out too.
+                form = new FadeForm { IsAutoFading = true };
+                form.Show();
+                form.LoadFadeIn();
+                form.Close();
+                Assert.False(form.IsDisposed);
+                Ui.Until(() => form.IsDisposed);
+                Assert.Equal(0, form.CurrentOpacity);
             });
         }
 
@@ -88,7 +100,40 @@ namespace CyleDor.Tests
                 form.doProgress(worker);
                 form.startAutoProgress(worker, 0, 100, 25, 1);
                 Ui.Until(() => form.Total == 400 && form.Now == 400);
+
+                // A work that fails ends without a result, and its error reaches later handlers.
+                Exception error = null;
+                worker = new BackgroundWorker();
+                worker.DoWork += (sender, e) => { throw new IOException("failed"); };
+                form.doProgress(worker);
+                worker.RunWorkerCompleted += (sender, e) => error = e.Error;
+                Ui.Until(() => error != null);
+                Assert.IsType<IOException>(error);
             });
+        }
+
+        [Fact]
+        public void LabelDrawsItsTextOnceItHasBothFontAndColour()
+        {
+            Ui.Run(() =>
+            {
+                DorbeRioLabel label = new DorbeRioLabel { Size = new Size(60, 20) };
+                label.LabelMessage = "text";
+                label.LabelColor = Color.Black;
+                Assert.Equal(0, Inked((Bitmap)label.getCurrentImage()));
+                label.LabelFont = new Font(FontFamily.GenericSansSerif, 12f);
+                Assert.NotEqual(0, Inked((Bitmap)label.getCurrentImage()));
+            });
+        }
+
+        static int Inked(Bitmap bitmap)
+        {
+            int count = 0;
+            for (int x = 0; x < bitmap.Width; x++)
+                for (int y = 0; y < bitmap.Height; y++)
+                    if (bitmap.GetPixel(x, y).A != 0)
+                        count++;
+            return count;
         }
     }
 }

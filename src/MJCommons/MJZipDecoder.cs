@@ -111,13 +111,15 @@ namespace CyleDor.MJCommons
             byte[] data = null;
             DirectoryInfo root = null;
             ZipEntry entry;
+            Exception failure = null;
             if (this.fInfo == null)
                 return false;
 
             try
             {
-                // A missing archive throws here, reaching Error and returning false.
-                fs = new FileStream(this.fInfo.getTotalPath(), FileMode.Open);
+                // A missing archive throws here, reaching Error and returning false. The archive is
+                // only read.
+                fs = new FileStream(this.fInfo.getTotalPath(), FileMode.Open, FileAccess.Read);
                 zip = new ZipInputStream(fs);
                 data = new byte[2048];
                 root = createDirectory(this.fInfo.getPath());
@@ -125,8 +127,8 @@ namespace CyleDor.MJCommons
                 entry = zip.GetNextEntry();
                 while (entry != null)
                 {
-                    // A failure on one entry is swallowed here so the remaining entries are still
-                    // extracted; only failures outside this loop reach Error.
+                    // A failure on one entry is kept here so the remaining entries are still
+                    // extracted; the first one reaches Error once the loop is over.
                     try
                     {
                         // Entries whose resolved path falls outside root are skipped. The continue
@@ -149,17 +151,18 @@ namespace CyleDor.MJCommons
                     }
                     catch (Exception e)
                     {
+                        if (failure == null)
+                            failure = e;
                     }
                     finally
                     {
-                        // Entries with Size 0 are skipped to avoid dividing by zero.
+                        // Entries with Size 0 (folders, empty files) report no progress.
                         if (entry.Size != 0)
                         {
                             if (Changed != null)
                             {
-                                // Archive length divided by the entry size, integer division:
-                                // 10000 / 2500 gives 4.
-                                Changed((int)(fs.Length / entry.Size));
+                                // The percent of the archive read so far.
+                                Changed((int)(fs.Position * 100 / fs.Length));
                             }
                         }
                         entry = zip.GetNextEntry();
@@ -167,6 +170,8 @@ namespace CyleDor.MJCommons
 
                 }
 
+                if (failure != null)
+                    throw failure;
 
             }
             catch (Exception e)

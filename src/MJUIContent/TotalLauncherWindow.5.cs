@@ -80,7 +80,7 @@ namespace CyleDor.MJUIContent
                 MJWin32.GetWindowRect(hWndlabel, ref winLabel);
 
                 int nProgressWidth = winProgress.right - winProgress.left;
-                int nwidth = winLabel.right - winProgress.left;
+                int nwidth = winLabel.right - winLabel.left;
 
                 // Widths of 410 or more on both measures report 100 for current and total, and end
                 // the loop.

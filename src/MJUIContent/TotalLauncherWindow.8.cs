@@ -73,8 +73,9 @@ namespace CyleDor.MJUIContent {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetWorkerResult(object e) {
-            // Throws when the work handler threw, so work handlers report their failures instead.
-            return ((RunWorkerCompletedEventArgs)e).Result;
+            // A failed or cancelled work has no result; reading Result would throw.
+            RunWorkerCompletedEventArgs args = (RunWorkerCompletedEventArgs)e;
+            return args.Error == null && !args.Cancelled ? args.Result : null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -157,7 +157,8 @@ namespace CyleDor.MJUIContent
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnVersionWork(object sender, DoWorkEventArgs e)
         {
-            DownloadStep(sender, GetLinbinValue(GetServerInformation(GetCommunicatorInstance())), false, MesssagingBox.MM_LINBIN_LOAD, MesssagingBox.MM_LINBIN_SUCCESS, MesssagingBox.MM_LINBIN_FAIL);
+            // A failed download ends the work as cancelled, so no server selection follows it.
+            e.Cancel = !DownloadStep(sender, GetLinbinValue(GetServerInformation(GetCommunicatorInstance())), false, MesssagingBox.MM_LINBIN_LOAD, MesssagingBox.MM_LINBIN_SUCCESS, MesssagingBox.MM_LINBIN_FAIL);
             isActive = true;
         }
 

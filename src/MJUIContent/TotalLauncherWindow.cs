@@ -122,14 +122,16 @@ namespace CyleDor.MJUIContent
 			SetWorkerReportsProgress(worker, true);
 			SetWorkerSupportsCancellation(worker, true);
 			AddProgressChangedHandler(worker, new ProgressChangedEventHandler(OnProgressChanged));
-			// Server selection opens when the update worker completes. This handler does not check
-			// whether the update failed or was cancelled.
+			// Server selection opens when the update worker completes, unless the update failed or
+			// was cancelled.
 			AddRunWorkerCompletedHandler(worker, new RunWorkerCompletedEventHandler(ShowServerSelection));
 			CallRunProgress(this, worker);
 		}
 
 		private void ShowServerSelection(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e != null && (e.Error != null || e.Cancelled))
+				return;
 			SelectWindow selectWindow = new SelectWindow();
 			try
 			{

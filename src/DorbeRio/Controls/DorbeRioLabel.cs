@@ -30,8 +30,8 @@ namespace CyleDor.DorbeRio.Controls
         }
 
         /// <summary>
-        /// Needs a non-zero size, and once there is text, both LabelFont and LabelColor set, since
-        /// the font and brush are passed straight to DrawString.
+        /// Needs a non-zero size. The text is drawn only once LabelFont and LabelColor are both set,
+        /// since the font and brush are passed straight to DrawString.
         /// </summary>
         private void DorbeRioLabel_PaintUI()
         {
@@ -52,7 +52,7 @@ namespace CyleDor.DorbeRio.Controls
                 graph.DrawImage(base._baseImage, 0, 0, this.Width, this.Height);
             }
 
-            if (!string.IsNullOrEmpty(this.labelText))
+            if (!string.IsNullOrEmpty(this.labelText) && this.labelFont != null && this.g_labelBrush != null)
                 graph.DrawString(this.labelText, this.labelFont, this.g_labelBrush, new RectangleF(0, 0, this.Width, this.Height), this.sf);
 
             graph.Dispose();

@@ -205,6 +205,10 @@ namespace CyleDor.DorbeRio.Forms
 			}
 
 			m_bIsFading = false;
+
+			// A close that came during the fade-in is taken up now, with its fade-out.
+			if (m_bIsClosePending)
+				this.Close();
 		}
 
 		#endregion Protected Methods
@@ -219,9 +223,14 @@ namespace CyleDor.DorbeRio.Forms
 		/// <param name="e"></param>
 		private void OnFormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing is cancelled while the fade-out runs, and onFadeOutCompleted closes the form
-			// again once opacity is 0.
-			if (!IsFading && IsAutoFading && CurrentOpacity > 0)
+			// Closing is cancelled while a fade runs: onFadeOutCompleted closes the form again once
+			// opacity is 0, and onFadeInCompleted once the fade-in is over.
+			if (IsFading)
+			{
+				m_bIsClosePending = true;
+				e.Cancel = true;
+			}
+			else if (IsAutoFading && CurrentOpacity > 0)
 			{
 				// FadeOut 창 세팅
 				MJAlphaBlendingFadeArgs fadeArgs = new MJAlphaBlendingFadeArgs();
@@ -287,6 +296,8 @@ namespace CyleDor.DorbeRio.Forms
 		bool m_bIsLoadFadeStarted = false;
 
 		bool m_bIsFading = false;
+
+		bool m_bIsClosePending = false;
 
 		bool m_bIsAutoFading = false;
 	}

@@ -115,8 +115,8 @@ namespace CyleDor.DorbeRio.Forms
         void _RunWorkerCompletedHandler(object sender, RunWorkerCompletedEventArgs e)
         {
             // The callback fires only when the work handler sets an onProgressCompleted as its
-            // Result.
-            if(e.Result is onProgressCompleted)
+            // Result. A failed or cancelled work has no Result to read.
+            if(e.Error == null && !e.Cancelled && e.Result is onProgressCompleted)
                 (e.Result as onProgressCompleted)(null);
         }
         public void startAutoProgress(BackgroundWorker worker, int start, int end, int adder, int delay)
