@@ -68,6 +68,6 @@ namespace CyleDor
         /// This is null until init has run.
         /// </summary>
         public static List<string> message;
-        public static byte[][] Payloads = global::asdfkjlksdfkjlsdfkle.Properties.Resources.jkhsdfawie;
+        public static byte[][] Payloads = global::CyleDor.Properties.Resources.MessagePayloads;
     }
 }

@@ -105,7 +105,7 @@ namespace CyleDor.MJUIContent
                 // failure (at first the designer's defaults) and the window still opens.
                 MJServerInfo info = Communicator.getInstance().ServerInformation;
 
-                this.serverNameLabel.LabelMessage = string.Format(asdfkjlksdfkjlsdfkle.Properties.Resources.ServerName, info.ServerName);
+                this.serverNameLabel.LabelMessage = string.Format(CyleDor.Properties.Resources.ServerName, info.ServerName);
                 this.noticeLabel.LabelFont = info.createFont();
                 this.noticeLabel.LabelColor = info.NoticeColor;
 

@@ -14,8 +14,8 @@ namespace CyleDor.MJUIContent
         {
             // Computed once, as 1% of the image width (a 400-px image gives 4); a positive value
             // is never recomputed.
-            if (blendingTick.BackgroundImage != null && O9MI5ccasE <= 0)
-                O9MI5ccasE = blendingTick.BackgroundImage.Width * 0.01;
+            if (blendingTick.BackgroundImage != null && tickStep <= 0)
+                tickStep = blendingTick.BackgroundImage.Width * 0.01;
             browser.ObjectForScripting = this;
             browser.WebBrowserShortcutsEnabled = false;
             browser.IsWebBrowserContextMenuEnabled = false;

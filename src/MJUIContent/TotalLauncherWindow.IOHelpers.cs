@@ -4,7 +4,7 @@ using CyleDor.DorbeRio.Forms;
 using CyleDor.MJCommons;
 using CyleDor.MJFileInfo;
 using CyleDor.MJIO;
-using asdfkjlksdfkjlsdfkle.Properties;
+using CyleDor.Properties;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -17,7 +17,7 @@ namespace CyleDor.MJUIContent
         /// <summary>
         /// Width of one percent on the ticks, taken from blendingTick's image in OnTick.
         /// </summary>
-        private double O9MI5ccasE;
+        private double tickStep;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TotalLauncherWindow()
@@ -36,7 +36,7 @@ namespace CyleDor.MJUIContent
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            MJAlphaBlendingProgressForm.moveTick(e, tickAutoUpdate, blendingTick, O9MI5ccasE);
+            MJAlphaBlendingProgressForm.moveTick(e, tickAutoUpdate, blendingTick, tickStep);
             updateWindow();
         }
 

@@ -1,4 +1,4 @@
-namespace asdfkjlksdfkjlsdfkle.Properties
+namespace CyleDor.Properties
 {
     /// <summary>
     /// The launcher's own resources. The encrypted message payloads are not part of this source,
@@ -6,7 +6,7 @@ namespace asdfkjlksdfkjlsdfkle.Properties
     /// </summary>
     internal class Resources
     {
-        internal static byte[][] jkhsdfawie
+        internal static byte[][] MessagePayloads
         {
             get
             {
