@@ -18,20 +18,20 @@ namespace CyleDor.MJUIContent {
             this.rightButton = new CyleDor.DorbeRio.Controls.DorbeRioButton();
             this.middleButton = new CyleDor.DorbeRio.Controls.DorbeRioButton();
             this.leftButton = new CyleDor.DorbeRio.Controls.DorbeRioButton();
-            SuspendControlLayout7(this);
+            SuspendControlLayout(this);
             // 
             // messageLabel
             // 
             SetBackColor(this.messageLabel, GetTransparentColor());
             SetBackgroundImage(this.messageLabel, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(992), 58800)))));
-            SetBackgroundImageLayout5(this.messageLabel, System.Windows.Forms.ImageLayout.None);
+            SetBackgroundImageLayout(this.messageLabel, System.Windows.Forms.ImageLayout.None);
             SetBaseImage(this.messageLabel, null);
             SetHoverImage(this.messageLabel, null);
             SetLabelColor(this.messageLabel, GetWhiteColor());
             SetLabelFont(this.messageLabel, new System.Drawing.Font(((string)(LookupResource(GetStringKey(1404), 63606))), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129))));
             SetLabelMessage(this.messageLabel, LookupResource(GetStringKey(1412), 59351));
             SetLocation(this.messageLabel, new System.Drawing.Point(34, 105));
-            SetControlName7(this.messageLabel, LookupResource(GetStringKey(1450), 61142));
+            SetControlName(this.messageLabel, LookupResource(GetStringKey(1450), 61142));
             SetMouseEnterNotify(this.messageLabel, null);
             SetMouseLeaveNotify(this.messageLabel, null);
             SetControlSize(this.messageLabel, new System.Drawing.Size(251, 30));
@@ -41,12 +41,12 @@ namespace CyleDor.MJUIContent {
             // 
             SetBackColor(this.closeButton, GetTransparentColor());
             SetBackgroundImage(this.closeButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(900), 57896)))));
-            SetBackgroundImageLayout5(this.closeButton, System.Windows.Forms.ImageLayout.None);
+            SetBackgroundImageLayout(this.closeButton, System.Windows.Forms.ImageLayout.None);
             SetBaseImage(this.closeButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(952), 63577)))));
             SetCursor(this.closeButton, GetHandCursor());
             SetHoverImage(this.closeButton, null);
             SetLocation(this.closeButton, new System.Drawing.Point(284, 7));
-            SetControlName7(this.closeButton, LookupResource(GetStringKey(1460), 60644));
+            SetControlName(this.closeButton, LookupResource(GetStringKey(1460), 60644));
             SetMouseEnterNotify(this.closeButton, null);
             SetMouseLeaveNotify(this.closeButton, null);
             SetControlSize(this.closeButton, new System.Drawing.Size(8, 8));
@@ -57,12 +57,12 @@ namespace CyleDor.MJUIContent {
             // 
             SetBackColor(this.rightButton, GetTransparentColor());
             SetBackgroundImage(this.rightButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(1062), 61818)))));
-            SetBackgroundImageLayout5(this.rightButton, System.Windows.Forms.ImageLayout.None);
+            SetBackgroundImageLayout(this.rightButton, System.Windows.Forms.ImageLayout.None);
             SetBaseImage(this.rightButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(1150), 61426)))));
             SetCursor(this.rightButton, GetHandCursor());
             SetHoverImage(this.rightButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(1182), 58300)))));
             SetLocation(this.rightButton, new System.Drawing.Point(198, 59));
-            SetControlName7(this.rightButton, LookupResource(GetStringKey(830), 60360));
+            SetControlName(this.rightButton, LookupResource(GetStringKey(830), 60360));
             SetMouseEnterNotify(this.rightButton, null);
             SetMouseLeaveNotify(this.rightButton, null);
             SetControlSize(this.rightButton, new System.Drawing.Size(90, 31));
@@ -73,12 +73,12 @@ namespace CyleDor.MJUIContent {
             // 
             SetBackColor(this.middleButton, GetTransparentColor());
             SetBackgroundImage(this.middleButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(1106), 63648)))));
-            SetBackgroundImageLayout5(this.middleButton, System.Windows.Forms.ImageLayout.None);
+            SetBackgroundImageLayout(this.middleButton, System.Windows.Forms.ImageLayout.None);
             SetBaseImage(this.middleButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(1262), 63234)))));
             SetCursor(this.middleButton, GetHandCursor());
             SetHoverImage(this.middleButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(1294), 59045)))));
             SetLocation(this.middleButton, new System.Drawing.Point(108, 59));
-            SetControlName7(this.middleButton, LookupResource(GetStringKey(842), 62266));
+            SetControlName(this.middleButton, LookupResource(GetStringKey(842), 62266));
             SetMouseEnterNotify(this.middleButton, null);
             SetMouseLeaveNotify(this.middleButton, null);
             SetControlSize(this.middleButton, new System.Drawing.Size(90, 31));
@@ -89,12 +89,12 @@ namespace CyleDor.MJUIContent {
             // 
             SetBackColor(this.leftButton, GetTransparentColor());
             SetBackgroundImage(this.leftButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(1328), 58859)))));
-            SetBackgroundImageLayout5(this.leftButton, System.Windows.Forms.ImageLayout.None);
+            SetBackgroundImageLayout(this.leftButton, System.Windows.Forms.ImageLayout.None);
             SetBaseImage(this.leftButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(1372), 61430)))));
             SetCursor(this.leftButton, GetHandCursor());
             SetHoverImage(this.leftButton, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(854), 63640)))));
             SetLocation(this.leftButton, new System.Drawing.Point(18, 59));
-            SetControlName7(this.leftButton, LookupResource(GetStringKey(888), 59060));
+            SetControlName(this.leftButton, LookupResource(GetStringKey(888), 59060));
             SetMouseEnterNotify(this.leftButton, null);
             SetMouseLeaveNotify(this.leftButton, null);
             SetControlSize(this.leftButton, new System.Drawing.Size(90, 31));
@@ -104,14 +104,14 @@ namespace CyleDor.MJUIContent {
             // SelectWindow
             // 
             SetBackgroundImage(this, ((System.Drawing.Image)(GetImageResource(resources, LookupResource(GetStringKey(1216), 62277)))));
-            SetClientSize6(this, new System.Drawing.Size(305, 154));
-            AddControl(GetControls5(this), this.messageLabel);
-            AddControl(GetControls5(this), this.closeButton);
-            AddControl(GetControls5(this), this.rightButton);
-            AddControl(GetControls5(this), this.middleButton);
-            AddControl(GetControls5(this), this.leftButton);
+            SetClientSize(this, new System.Drawing.Size(305, 154));
+            AddControl(GetControls(this), this.messageLabel);
+            AddControl(GetControls(this), this.closeButton);
+            AddControl(GetControls(this), this.rightButton);
+            AddControl(GetControls(this), this.middleButton);
+            AddControl(GetControls(this), this.leftButton);
             this.Name = ((string)(LookupResource(GetStringKey(1034), 57356)));
-            ResumeControlLayout6(this, false);
+            ResumeControlLayout(this, false);
         }
     }
 }

@@ -117,7 +117,7 @@ namespace CyleDor.MJUIContent
             return ResourceLoading.StringLoader.GetString(b, c);
         }
 
-        internal static void SetControlName7(object b, object c)
+        internal static void SetControlName(object b, object c)
         {
             ((Control)b).Name = (string)c;
         }
@@ -127,7 +127,7 @@ namespace CyleDor.MJUIContent
             ((DorbeRioControl)b).OnMouseEnterNotify = (CyleDor.DorbeRio.onDorbeRioMouseEvent)c;
         }
 
-        internal static void SetBackgroundImageLayout5(object b, ImageLayout c)
+        internal static void SetBackgroundImageLayout(object b, ImageLayout c)
         {
             ((Control)b).BackgroundImageLayout = c;
         }
@@ -168,12 +168,12 @@ namespace CyleDor.MJUIContent
             ((Control)b).BackgroundImage = (Image)c;
         }
 
-        internal static void SuspendControlLayout7(object b)
+        internal static void SuspendControlLayout(object b)
         {
             ((Control)b).SuspendLayout();
         }
 
-        internal static object GetControls5(object b)
+        internal static object GetControls(object b)
         {
             return ((Control)b).Controls;
         }
@@ -193,7 +193,7 @@ namespace CyleDor.MJUIContent
             ((Control)b).Cursor = (Cursor)c;
         }
 
-        internal static void SetClientSize6(object b, Size c)
+        internal static void SetClientSize(object b, Size c)
         {
             ((Form)b).ClientSize = c;
         }
@@ -211,7 +211,7 @@ namespace CyleDor.MJUIContent
         /// <summary>
         /// Passing false skips the immediate layout pass that ResumeLayout(true) would force.
         /// </summary>
-        internal static void ResumeControlLayout6(object b, bool c)
+        internal static void ResumeControlLayout(object b, bool c)
         {
             ((Control)b).ResumeLayout(c);
         }

@@ -34,7 +34,7 @@ namespace CyleDor.MJUIContent
             loadingGif = new DorbeRio.Controls.DorbeRioGIF();
             buttonDownload = new DorbeRio.Controls.DorbeRioButton();
             titleLabel = new DorbeRio.Controls.DorbeRioLabel();
-            SuspendControlLayout8(this);
+            SuspendControlLayout(this);
 
             // blendingTick
             SetControlBackColor(blendingTick, GetTransparentColor());
@@ -43,9 +43,9 @@ namespace CyleDor.MJUIContent
             SetBaseImage(blendingTick, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2886), 62533)));
             SetHoverImage(blendingTick, null);
             SetControlLocation(blendingTick, new System.Drawing.Point(119, 470));
-            SetControlName8(blendingTick, TransformValue(ResolveConstant(2922), 61330));
-            SetMouseEnterHandler4(blendingTick, null);
-            SetMouseLeaveHandler4(blendingTick, null);
+            SetControlName(blendingTick, TransformValue(ResolveConstant(2922), 61330));
+            SetMouseEnterHandler(blendingTick, null);
+            SetMouseLeaveHandler(blendingTick, null);
             SetControlSize(blendingTick, new System.Drawing.Size(225, 12));
             SetControlTabIndex(blendingTick, 1);
 
@@ -56,9 +56,9 @@ namespace CyleDor.MJUIContent
             SetBaseImage(tickAutoUpdate, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1550), 59619)));
             SetHoverImage(tickAutoUpdate, null);
             SetControlLocation(tickAutoUpdate, new System.Drawing.Point(119, 436));
-            SetControlName8(tickAutoUpdate, TransformValue(ResolveConstant(1590), 61419));
-            SetMouseEnterHandler4(tickAutoUpdate, null);
-            SetMouseLeaveHandler4(tickAutoUpdate, null);
+            SetControlName(tickAutoUpdate, TransformValue(ResolveConstant(1590), 61419));
+            SetMouseEnterHandler(tickAutoUpdate, null);
+            SetMouseLeaveHandler(tickAutoUpdate, null);
             SetControlSize(tickAutoUpdate, new System.Drawing.Size(226, 11));
             SetControlTabIndex(tickAutoUpdate, 2);
 
@@ -70,9 +70,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonConnect, GetHandCursor());
             SetHoverImage(buttonConnect, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3038), 63548)));
             SetControlLocation(buttonConnect, new System.Drawing.Point(351, 399));
-            SetControlName8(buttonConnect, TransformValue(ResolveConstant(3080), 58689));
-            SetMouseEnterHandler4(buttonConnect, null);
-            SetMouseLeaveHandler4(buttonConnect, null);
+            SetControlName(buttonConnect, TransformValue(ResolveConstant(3080), 58689));
+            SetMouseEnterHandler(buttonConnect, null);
+            SetMouseLeaveHandler(buttonConnect, null);
             SetControlSize(buttonConnect, new System.Drawing.Size(102, 104));
             SetControlTabIndex(buttonConnect, 3);
             AddUserControlLoadHandler(buttonConnect, new System.EventHandler(OnLoadNoop));
@@ -86,9 +86,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonSettings, GetHandCursor());
             SetHoverImage(buttonSettings, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3342), 62369)));
             SetControlLocation(buttonSettings, new System.Drawing.Point(567, 427));
-            SetControlName8(buttonSettings, TransformValue(ResolveConstant(3382), 60688));
-            SetMouseEnterHandler4(buttonSettings, null);
-            SetMouseLeaveHandler4(buttonSettings, null);
+            SetControlName(buttonSettings, TransformValue(ResolveConstant(3382), 60688));
+            SetMouseEnterHandler(buttonSettings, null);
+            SetMouseLeaveHandler(buttonSettings, null);
             SetControlSize(buttonSettings, new System.Drawing.Size(103, 25));
             SetControlTabIndex(buttonSettings, 0);
             AddControlMouseClickHandler(buttonSettings, new System.Windows.Forms.MouseEventHandler(LaunchProcess));
@@ -102,9 +102,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonCancel, GetHandCursor());
             SetHoverImage(buttonCancel, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3242), 61485)));
             SetControlLocation(buttonCancel, new System.Drawing.Point(715, 86));
-            SetControlName8(buttonCancel, TransformValue(ResolveConstant(3284), 58514));
-            SetMouseEnterHandler4(buttonCancel, null);
-            SetMouseLeaveHandler4(buttonCancel, null);
+            SetControlName(buttonCancel, TransformValue(ResolveConstant(3284), 58514));
+            SetMouseEnterHandler(buttonCancel, null);
+            SetMouseLeaveHandler(buttonCancel, null);
             SetControlSize(buttonCancel, new System.Drawing.Size(28, 27));
             SetControlTabIndex(buttonCancel, 4);
             AddControlMouseClickHandler(buttonCancel, new System.Windows.Forms.MouseEventHandler(OnCloseClick));
@@ -117,9 +117,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonStart, GetHandCursor());
             SetHoverImage(buttonStart, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2690), 62093)));
             SetControlLocation(buttonStart, new System.Drawing.Point(690, 87));
-            SetControlName8(buttonStart, TransformValue(ResolveConstant(2728), 60129));
-            SetMouseEnterHandler4(buttonStart, null);
-            SetMouseLeaveHandler4(buttonStart, null);
+            SetControlName(buttonStart, TransformValue(ResolveConstant(2728), 60129));
+            SetMouseEnterHandler(buttonStart, null);
+            SetMouseLeaveHandler(buttonStart, null);
             SetControlSize(buttonStart, new System.Drawing.Size(22, 27));
             SetControlTabIndex(buttonStart, 5);
             AddControlMouseClickHandler(buttonStart, new System.Windows.Forms.MouseEventHandler(OnMinimizeClick));
@@ -132,9 +132,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonInfo, GetHandCursor());
             SetHoverImage(buttonInfo, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3968), 61304)));
             SetControlLocation(buttonInfo, new System.Drawing.Point(837, 25));
-            SetControlName8(buttonInfo, TransformValue(ResolveConstant(4010), 60914));
-            SetMouseEnterHandler4(buttonInfo, null);
-            SetMouseLeaveHandler4(buttonInfo, null);
+            SetControlName(buttonInfo, TransformValue(ResolveConstant(4010), 60914));
+            SetMouseEnterHandler(buttonInfo, null);
+            SetMouseLeaveHandler(buttonInfo, null);
             SetControlSize(buttonInfo, new System.Drawing.Size(48, 12));
             SetControlTabIndex(buttonInfo, 6);
             AddControlMouseClickHandler(buttonInfo, new System.Windows.Forms.MouseEventHandler(OnMouseDownStart));
@@ -147,9 +147,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonClose, GetHandCursor());
             SetHoverImage(buttonClose, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3496), 59508)));
             SetControlLocation(buttonClose, new System.Drawing.Point(603, 462));
-            SetControlName8(buttonClose, TransformValue(ResolveConstant(3540), 61411));
-            SetMouseEnterHandler4(buttonClose, null);
-            SetMouseLeaveHandler4(buttonClose, null);
+            SetControlName(buttonClose, TransformValue(ResolveConstant(3540), 61411));
+            SetMouseEnterHandler(buttonClose, null);
+            SetMouseLeaveHandler(buttonClose, null);
             SetControlSize(buttonClose, new System.Drawing.Size(99, 23));
             SetControlTabIndex(buttonClose, 256);
             AddControlMouseClickHandler(buttonClose, new System.Windows.Forms.MouseEventHandler(OnMouseDownStart));
@@ -163,9 +163,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonMinimize, GetHandCursor());
             SetHoverImage(buttonMinimize, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1888), 58269)));
             SetControlLocation(buttonMinimize, new System.Drawing.Point(887, 50));
-            SetControlName8(buttonMinimize, TransformValue(ResolveConstant(4030), 63347));
-            SetMouseEnterHandler4(buttonMinimize, null);
-            SetMouseLeaveHandler4(buttonMinimize, null);
+            SetControlName(buttonMinimize, TransformValue(ResolveConstant(4030), 63347));
+            SetMouseEnterHandler(buttonMinimize, null);
+            SetMouseLeaveHandler(buttonMinimize, null);
             SetControlSize(buttonMinimize, new System.Drawing.Size(23, 22));
             SetControlTabIndex(buttonMinimize, 257);
             AddControlMouseClickHandler(buttonMinimize, new System.Windows.Forms.MouseEventHandler(OnRefreshClick));
@@ -178,9 +178,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonHelp, GetHandCursor());
             SetHoverImage(buttonHelp, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(4146), 59434)));
             SetControlLocation(buttonHelp, new System.Drawing.Point(918, 161));
-            SetControlName8(buttonHelp, TransformValue(ResolveConstant(2744), 57943));
-            SetMouseEnterHandler4(buttonHelp, null);
-            SetMouseLeaveHandler4(buttonHelp, null);
+            SetControlName(buttonHelp, TransformValue(ResolveConstant(2744), 57943));
+            SetMouseEnterHandler(buttonHelp, null);
+            SetMouseLeaveHandler(buttonHelp, null);
             SetControlSize(buttonHelp, new System.Drawing.Size(140, 34));
             SetControlTabIndex(buttonHelp, 258);
             AddControlMouseClickHandler(buttonHelp, new System.Windows.Forms.MouseEventHandler(OnNoticeClick));
@@ -193,9 +193,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonOk, GetHandCursor());
             SetHoverImage(buttonOk, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3676), 58121)));
             SetControlLocation(buttonOk, new System.Drawing.Point(887, 222));
-            SetControlName8(buttonOk, TransformValue(ResolveConstant(3724), 59847));
-            SetMouseEnterHandler4(buttonOk, null);
-            SetMouseLeaveHandler4(buttonOk, null);
+            SetControlName(buttonOk, TransformValue(ResolveConstant(3724), 59847));
+            SetMouseEnterHandler(buttonOk, null);
+            SetMouseLeaveHandler(buttonOk, null);
             SetControlSize(buttonOk, new System.Drawing.Size(119, 46));
             SetControlTabIndex(buttonOk, 262);
             AddControlMouseClickHandler(buttonOk, new System.Windows.Forms.MouseEventHandler(BeginLauncherDownload));
@@ -209,9 +209,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonBack, GetHandCursor());
             SetHoverImage(buttonBack, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3606), 61333)));
             SetControlLocation(buttonBack, new System.Drawing.Point(918, 371));
-            SetControlName8(buttonBack, TransformValue(ResolveConstant(3652), 57879));
-            SetMouseEnterHandler4(buttonBack, null);
-            SetMouseLeaveHandler4(buttonBack, null);
+            SetControlName(buttonBack, TransformValue(ResolveConstant(3652), 57879));
+            SetMouseEnterHandler(buttonBack, null);
+            SetMouseLeaveHandler(buttonBack, null);
             SetControlSize(buttonBack, new System.Drawing.Size(119, 46));
             SetControlTabIndex(buttonBack, 263);
             AddControlMouseClickHandler(buttonBack, new System.Windows.Forms.MouseEventHandler(StopAndRelaunch));
@@ -225,9 +225,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonExit, GetHandCursor());
             SetHoverImage(buttonExit, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1810), 63715)));
             SetControlLocation(buttonExit, new System.Drawing.Point(972, 505));
-            SetControlName8(buttonExit, TransformValue(ResolveConstant(1860), 62741));
-            SetMouseEnterHandler4(buttonExit, null);
-            SetMouseLeaveHandler4(buttonExit, null);
+            SetControlName(buttonExit, TransformValue(ResolveConstant(1860), 62741));
+            SetMouseEnterHandler(buttonExit, null);
+            SetMouseLeaveHandler(buttonExit, null);
             SetControlSize(buttonExit, new System.Drawing.Size(65, 61));
             SetControlTabIndex(buttonExit, 264);
             AddUserControlLoadHandler(buttonExit, new System.EventHandler(OnEventNoopThree));
@@ -243,9 +243,9 @@ namespace CyleDor.MJUIContent
             SetLabelFont(labelMessage, new System.Drawing.Font((string)TransformValue(ResolveConstant(2294), 61990), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)129));
             SetLabelMessage(labelMessage, "");
             SetControlLocation(labelMessage, new System.Drawing.Point(62, 491));
-            SetControlName8(labelMessage, TransformValue(ResolveConstant(2302), 58212));
-            SetMouseEnterHandler4(labelMessage, null);
-            SetMouseLeaveHandler4(labelMessage, null);
+            SetControlName(labelMessage, TransformValue(ResolveConstant(2302), 58212));
+            SetMouseEnterHandler(labelMessage, null);
+            SetMouseLeaveHandler(labelMessage, null);
             SetControlSize(labelMessage, new System.Drawing.Size(315, 21));
             SetControlTabIndex(labelMessage, 259);
             AddUserControlLoadHandler(labelMessage, new System.EventHandler(PrepareDownload));
@@ -254,7 +254,7 @@ namespace CyleDor.MJUIContent
             SetWebBrowserContextMenuEnabled(browser, false);
             SetControlLocation(browser, new System.Drawing.Point(-100, -100));
             SetControlMinimumSize(browser, new System.Drawing.Size(20, 20));
-            SetControlName8(browser, TransformValue(ResolveConstant(2870), 60646));
+            SetControlName(browser, TransformValue(ResolveConstant(2870), 60646));
             SetScriptErrorsSuppressed(browser, true);
             SetScrollBarsEnabled(browser, false);
             SetControlSize(browser, new System.Drawing.Size(20, 20));
@@ -266,7 +266,7 @@ namespace CyleDor.MJUIContent
             SetWebBrowserContextMenuEnabled(progressBrowser, false);
             SetControlLocation(progressBrowser, new System.Drawing.Point(-100, -100));
             SetControlMinimumSize(progressBrowser, new System.Drawing.Size(20, 20));
-            SetControlName8(progressBrowser, TransformValue(ResolveConstant(2022), 60841));
+            SetControlName(progressBrowser, TransformValue(ResolveConstant(2022), 60841));
             SetScriptErrorsSuppressed(progressBrowser, true);
             SetScrollBarsEnabled(progressBrowser, false);
             SetControlSize(progressBrowser, new System.Drawing.Size(20, 20));
@@ -285,9 +285,9 @@ namespace CyleDor.MJUIContent
             SetHoverImage(loadingGif, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2154), 63688)));
             SetHoverGifState(loadingGif, false);
             SetControlLocation(loadingGif, new System.Drawing.Point(827, 108));
-            SetControlName8(loadingGif, TransformValue(ResolveConstant(2208), 61316));
-            SetMouseEnterHandler4(loadingGif, null);
-            SetMouseLeaveHandler4(loadingGif, null);
+            SetControlName(loadingGif, TransformValue(ResolveConstant(2208), 61316));
+            SetMouseEnterHandler(loadingGif, null);
+            SetMouseLeaveHandler(loadingGif, null);
             SetControlSize(loadingGif, new System.Drawing.Size(401, 228));
             SetControlTabIndex(loadingGif, 268);
             AddUserControlLoadHandler(loadingGif, new System.EventHandler(OnEventNoopTwo));
@@ -300,9 +300,9 @@ namespace CyleDor.MJUIContent
             SetControlCursor(buttonDownload, GetHandCursor());
             SetHoverImage(buttonDownload, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2508), 58119)));
             SetControlLocation(buttonDownload, new System.Drawing.Point(901, 290));
-            SetControlName8(buttonDownload, TransformValue(ResolveConstant(2568), 59950));
-            SetMouseEnterHandler4(buttonDownload, null);
-            SetMouseLeaveHandler4(buttonDownload, null);
+            SetControlName(buttonDownload, TransformValue(ResolveConstant(2568), 59950));
+            SetMouseEnterHandler(buttonDownload, null);
+            SetMouseLeaveHandler(buttonDownload, null);
             SetControlSize(buttonDownload, new System.Drawing.Size(119, 46));
             SetControlTabIndex(buttonDownload, 269);
             AddUserControlLoadHandler(buttonDownload, new System.EventHandler(OnFormEvent));
@@ -318,9 +318,9 @@ namespace CyleDor.MJUIContent
             SetLabelFont(titleLabel, new System.Drawing.Font((string)TransformValue(ResolveConstant(2294), 61990), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)129));
             SetLabelMessage(titleLabel, "");
             SetControlLocation(titleLabel, new System.Drawing.Point(448, 246));
-            SetControlName8(titleLabel, TransformValue(ResolveConstant(3806), 58227));
-            SetMouseEnterHandler4(titleLabel, null);
-            SetMouseLeaveHandler4(titleLabel, null);
+            SetControlName(titleLabel, TransformValue(ResolveConstant(3806), 58227));
+            SetMouseEnterHandler(titleLabel, null);
+            SetMouseLeaveHandler(titleLabel, null);
             SetControlSize(titleLabel, new System.Drawing.Size(197, 171));
             SetControlTabIndex(titleLabel, 270);
 
@@ -351,7 +351,7 @@ namespace CyleDor.MJUIContent
             AddFormClosingHandler(this, new System.Windows.Forms.FormClosingEventHandler(OnFormClosingGuard));
             AddFormLoadHandler(this, new System.EventHandler(OnTick));
             AddFormShownHandler(this, new System.EventHandler(OnEventNoopOne));
-            ResumeControlLayout7(this, false);
+            ResumeControlLayout(this, false);
         }
     }
 }

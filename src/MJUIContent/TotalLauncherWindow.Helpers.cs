@@ -86,17 +86,17 @@ namespace CyleDor.MJUIContent {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName8(object control, object name) {
+        internal static void SetControlName(object control, object name) {
             ((Control)control).Name = (string)name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMouseEnterHandler4(object control, object handler) {
+        internal static void SetMouseEnterHandler(object control, object handler) {
             ((DorbeRioControl)control).OnMouseEnterNotify = (onDorbeRioMouseEvent)handler;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMouseLeaveHandler4(object control, object handler) {
+        internal static void SetMouseLeaveHandler(object control, object handler) {
             ((DorbeRioControl)control).OnMouseLeaveNotify = (onDorbeRioMouseEvent)handler;
         }
 
@@ -227,7 +227,7 @@ namespace CyleDor.MJUIContent {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendControlLayout8(object control) {
+        internal static void SuspendControlLayout(object control) {
             ((Control)control).SuspendLayout();
         }
 
@@ -277,7 +277,7 @@ namespace CyleDor.MJUIContent {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeControlLayout7(object control, bool performLayout) {
+        internal static void ResumeControlLayout(object control, bool performLayout) {
             ((Control)control).ResumeLayout(performLayout);
         }
 
@@ -287,7 +287,7 @@ namespace CyleDor.MJUIContent {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetImageWidth3(object image) {
+        internal static int GetImageWidth(object image) {
             // In pixels; throws if the form has no background image, since the getter can return
             // null.
             return ((Image)image).Width;
@@ -328,7 +328,7 @@ namespace CyleDor.MJUIContent {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowMessageBox2(object text) {
+        internal static DialogResult ShowSystemMessageBox(object text) {
             // A one-button box, so the result is always OK.
             return MessageBox.Show((string)text);
         }

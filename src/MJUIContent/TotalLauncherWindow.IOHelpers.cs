@@ -106,12 +106,12 @@ namespace CyleDor.MJUIContent
             return ((Process)b).MainWindowHandle;
         }
 
-        internal static object GetPrimaryScreen2()
+        internal static object GetPrimaryScreen()
         {
             return Screen.PrimaryScreen;
         }
 
-        internal static Rectangle GetScreenBounds2(object b)
+        internal static Rectangle GetScreenBounds(object b)
         {
             return ((Screen)b).Bounds;
         }

@@ -94,12 +94,12 @@ namespace CyleDor.MJUIContent {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsInvokeRequired2(object control) {
+        internal static bool IsInvokeRequired(object control) {
             return ((Control)control).InvokeRequired;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeOnControl4(object control, object method, object args) {
+        internal static object InvokeOnControl(object control, object method, object args) {
             return ((Control)control).Invoke((Delegate)method, (object[])args);
         }
 

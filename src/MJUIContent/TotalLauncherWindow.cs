@@ -52,9 +52,9 @@ namespace CyleDor.MJUIContent
 		{
 			// Worker threads call this too, so the update is re-sent to the UI thread through
 			// SetStatusMessage rather than touching the label from the calling thread.
-			if (IsInvokeRequired2(this))
+			if (IsInvokeRequired(this))
 			{
-				InvokeOnControl4(this, new Action<string>(SetStatusMessage), new object[] { s });
+				InvokeOnControl(this, new Action<string>(SetStatusMessage), new object[] { s });
 				return;
 			}
 			SetLabelMessage(labelMessage, s);
