@@ -42,7 +42,7 @@ namespace CyleDor.MJUIContent
             // check.
             lastCheckTime = DateTime.Now;
             GetCommunicatorInstance();
-            if (!ShowQuestionBox(MesssagingBox.message[17]))
+            if (!ShowQuestionBox(MesssagingBox.message[MesssagingBox.MM_CONTROL_NEEDPATCH]))
             {
                 // Declining skips the worker and runs the version check at once.
                 RunVersionCheck(null, null);

@@ -50,9 +50,9 @@ namespace CyleDor.MJUIContent
                 return;
             }
 
-            // Status 0 means no download is needed, so the completion handler is called directly
-            // with null arguments.
-            if ((int)GetVersionStatus(fastPing) == 0)
+            // A latest file needs no download, so the completion handler is called directly with
+            // null arguments.
+            if (GetVersionStatus(fastPing) == MJFileInfo.MJFileInfo.VERSION_STATUS.LATEST)
             {
                 LaunchFastPing(null, null);
                 return;
@@ -152,11 +152,11 @@ namespace CyleDor.MJUIContent
 
         private void ShowMessage(string message)
         {
-            ShowMessageBox(FormatString(MesssagingBox.message[0], message));
+            ShowMessageBox(FormatString(MesssagingBox.message[MesssagingBox.MM_UPDATOR_ERRORPAGE], message));
 
             // If the user agrees, the files are cleaned up and a fresh window is opened; otherwise
             // the launcher exits.
-            if(ShowQuestionBox(MesssagingBox.message[33]))
+            if(ShowQuestionBox(MesssagingBox.message[MesssagingBox.MM_UPDATOR_DELETECOOKIE]))
             {
                 try
                 {
@@ -210,9 +210,9 @@ namespace CyleDor.MJUIContent
 
             if(mjListInfo == null)
             {
-                ShowMessageBox(MesssagingBox.message[1]);
+                ShowMessageBox(MesssagingBox.message[MesssagingBox.MM_UPDATOR_ERRORPAGE2]);
 
-                if(ShowQuestionBox(MesssagingBox.message[33]))
+                if(ShowQuestionBox(MesssagingBox.message[MesssagingBox.MM_UPDATOR_DELETECOOKIE]))
                 {
                     try
                     {

@@ -115,7 +115,7 @@ namespace CyleDor.MJUIContent
 				ShowServerSelection(null, null);
 				return;
 			}
-			ShowMessageBox(MesssagingBox.message[18]);
+			ShowMessageBox(MesssagingBox.message[MesssagingBox.MM_CONTROL_NEEDLINBIN]);
 			isActive = false;
 			BackgroundWorker worker = new BackgroundWorker();
 			AddDoWorkHandler(worker, new DoWorkEventHandler(OnVersionWork));
