@@ -15,14 +15,14 @@ namespace CyleDor.Connector
         {
             MJListInfo v = new MJListInfo();
             
-            MJBinaryReader r = (MJBinaryReader)MJBinaryReader.create(MJCryptor.dDecrypt(fullText));
+            MJBinaryReader r = MJBinaryReader.create(MJCryptor.dDecrypt(fullText));
             v.DLL = new MJPatchDLL();
             v.Launcher = new MJL1Launcher();
             v.FastPing = new MJFastPing();
             while(!r.isEndOfStream())
             {
                 byte code = r.rByte();
-                string str = (string) r.rStr();
+                string str = r.rStr();
                 switch(code)
                 {
                     case 0:
@@ -100,20 +100,9 @@ namespace CyleDor.Connector
 
         public void dispose()
         {
-            if( true)
-            {
-                if(DLL != null) DLL = null;
-            }
-
-            if( true)
-            {                
-                if(Launcher != null) Launcher = null;
-            }
-
-            if( true)
-            {
-                if(FastPing != null) FastPing = null;
-            }
+            DLL = null;
+            Launcher = null;
+            FastPing = null;
         }
     }
 }

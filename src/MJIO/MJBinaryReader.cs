@@ -115,7 +115,7 @@ namespace CyleDor.MJIO
         {
             // Only a byte of exactly 1 reads as true; 0 and any other value, such as 2, read as
             // false.
-            return this.rByte() == 1 ? true : false;
+            return this.rByte() == 1;
         }
         #endregion
 

@@ -151,7 +151,7 @@ namespace CyleDor.MJUIContent
                 for (int j = 0; j < p.Length; j++)
                 {
                     // Process names have no ".exe" suffix. Matching ignores case.
-                    if (string.Equals(p[j].ProcessName.ToString(), s, StringComparison.OrdinalIgnoreCase))
+                    if (string.Equals(p[j].ProcessName, s, StringComparison.OrdinalIgnoreCase))
                     {
                         return true;
                     }

@@ -33,11 +33,7 @@ namespace CyleDor.MJUIContent
                 return;
             }
 
-            Object bgDataObj;
-
-            bgDataObj = GetFastPing(GetListInformation(GetCommunicatorInstance()));
-
-            MJFileInfo.MJFastPing fastPing = (MJFileInfo.MJFastPing)bgDataObj;
+            MJFileInfo.MJFastPing fastPing = (MJFileInfo.MJFastPing)GetFastPing(GetListInformation(GetCommunicatorInstance()));
 
             if (fastPing == null)
             {
@@ -180,7 +176,7 @@ namespace CyleDor.MJUIContent
             System.Windows.Forms.HtmlElement dataElement;
             // The data element's id is LISTINFOPREFIX followed by the browser version, so each
             // browser version reads its own block from the page.
-            dataElement = (System.Windows.Forms.HtmlElement)browser.Document.GetElementById(settings.LISTINFOPREFIX + browser.Version.ToString());
+            dataElement = browser.Document.GetElementById(settings.LISTINFOPREFIX + browser.Version.ToString());
 
             if(dataElement == null)
             {
@@ -197,7 +193,7 @@ namespace CyleDor.MJUIContent
                 }
                 else
                 {
-                    ShowMessage((String)(settings.LISTINFOPREFIX + browser.Version.ToString()));
+                    ShowMessage(settings.LISTINFOPREFIX + browser.Version.ToString());
                 }
 
                 progressPercent++;

@@ -88,9 +88,7 @@ namespace CyleDor.DorbeRio.Controls
 
             this.DorbeRioLabel_PaintUI();
 
-            bool isNotify = this.OnMouseEnterNotify != null;
-
-            if (isNotify)
+            if (this.OnMouseEnterNotify != null)
             {
                 this.OnMouseEnterNotify(this);
             }
@@ -109,21 +107,11 @@ namespace CyleDor.DorbeRio.Controls
             set
             {
                 // The equality skip applies only when the current text is non-empty; from null or
-                // empty every assignment repaints.
-                bool isMessagedEqual = string.IsNullOrEmpty(this.labelText);
-
-                if (!isMessagedEqual)
+                // empty every assignment repaints. CompareTo is culture-sensitive, so strings it
+                // ranks equal count as unchanged.
+                if (!string.IsNullOrEmpty(this.labelText) && this.labelText.CompareTo(value) == 0)
                 {
-                    // An ordinal-insensitive CompareTo, so strings it ranks equal count as
-                    // unchanged.
-                    int exp = this.labelText.CompareTo(value);
-
-                    bool isCmpVal = exp != 0;
-
-                    if (!isCmpVal)
-                    {
-                        return;
-                    }
+                    return;
                 }
 
                 this.labelText = value;
@@ -154,11 +142,9 @@ namespace CyleDor.DorbeRio.Controls
             {
                 // The control owns its font: the previous one is disposed on replacement, so
                 // callers must not reuse it.
-                Font exp = this.labelFont;
-
-                if (exp != null && !object.ReferenceEquals(exp, value))
+                if (this.labelFont != null && !object.ReferenceEquals(this.labelFont, value))
                 {
-                    exp.Dispose();
+                    this.labelFont.Dispose();
                 }
 
                 this.labelFont = value;
@@ -190,26 +176,18 @@ namespace CyleDor.DorbeRio.Controls
                 this.labelColor = value;
 
                 // The brush is rebuilt on every set, even for the same colour.
-                Brush obj = this.g_labelBrush;
-
-                bool isBrushNull = obj == null;
-
-                if (!isBrushNull)
+                if (this.g_labelBrush != null)
                 {
-                    obj.Dispose();
+                    this.g_labelBrush.Dispose();
                 }
 
                 this.g_labelBrush = new SolidBrush(value);
 
-                bool isDraw = this._beginUpdate;
-
-                if (!isDraw)
+                if (!this._beginUpdate)
                 {
                     this.DorbeRioLabel_PaintUI();
 
-                    bool isNotify = this.OnMouseEnterNotify != null;
-
-                    if (isNotify)
+                    if (this.OnMouseEnterNotify != null)
                     {
                         this.OnMouseEnterNotify(this);
                     }

@@ -133,7 +133,7 @@ public void SelectBitmap(Bitmap bitmap)
 		private Bitmap convertImage(Bitmap b)
 		{
 			//	set의 경우 alrpa를 이용하지 않기 때문에 pixel에 alpha값을 직접 넣어줘야 함
-			Bitmap tmpBitmap = ((Bitmap)(b.Clone()));
+			Bitmap tmpBitmap = (Bitmap)b.Clone();
 			Graphics tmpGraphics = Graphics.FromImage(tmpBitmap);
 			try
 			{
@@ -143,7 +143,7 @@ public void SelectBitmap(Bitmap bitmap)
 				)
 				{
 					DorbeRioControl control = Controls[tmpidx] as DorbeRioControl;
-					if ((control == null))
+					if (control == null)
 					{
 						continue;
 					}
@@ -168,12 +168,12 @@ public void SelectBitmap(Bitmap bitmap)
 		[MethodImpl(MethodImplOptions.NoInlining)]
 public void SelectBitmap(Bitmap bitmap,int opacity)
 		{
-			if ((this.DesignMode == true))
+			if (this.DesignMode)
 			{
 				return;
 			}
 			// UpdateLayeredWindow here needs an alpha channel, so any other pixel format throws.
-			if ((bitmap.PixelFormat != PixelFormat.Format32bppArgb))
+			if (bitmap.PixelFormat != PixelFormat.Format32bppArgb)
 			{
 				throw new ApplicationException((string)ResourceLoading.StringLoader.GetString(ResourceLookup.Activator.DqFOyMlM1X(7472), 62633));
 			}
@@ -233,7 +233,7 @@ public void SelectBitmap(Bitmap bitmap,int opacity)
 			TopMost = false;
 			if (BackgroundImage != null)
 			{
-				Width = ((Image)BackgroundImage).Width; Height = ((Image)BackgroundImage).Height;
+				Width = BackgroundImage.Width; Height = BackgroundImage.Height;
 			}
 			// A 978x723 window on a 1920x1080 screen lands at Left 471, Top 179.
 			Left = (Screen.PrimaryScreen.Bounds.Width / 2) - (Width / 2);
@@ -249,14 +249,14 @@ public void updateWindow()
                 return;
                         
 			
-			if ((this.InvokeRequired == true))
+			if (this.InvokeRequired)
 			{
 				
 				this.Invoke(new Action< Image >(SelectBitmap), new object[]{this.BackgroundImage});
 			}
 			else
 			{
-				SelectBitmap((Image)this.BackgroundImage);
+				SelectBitmap(this.BackgroundImage);
 			}
 		}
         
@@ -289,7 +289,7 @@ public void updateWindow()
 		[MethodImpl(MethodImplOptions.NoInlining)]
 protected override void Dispose(bool disposing)
 		{
-			if ((disposing && (components != null)))
+			if (disposing && components != null)
 			{
 				components.Dispose();
 			}

@@ -133,7 +133,7 @@ namespace CyleDor.DorbeRio.Forms
 
         public void startAutoProgress(MJAutoProgressArgs args)
         {
-            System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(autoProgress), (object)args);
+            System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(autoProgress), args);
         }
         protected void autoProgress(object obj)
         {
