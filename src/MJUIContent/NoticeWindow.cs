@@ -94,9 +94,9 @@ namespace CyleDor.MJUIContent
         /// <summary>
         /// Handles the load event.
         /// </summary>
-        /// <param name="oo">The object of the event.</param>
-        /// <param name="ev">The event arguments.</param>
-        void NoticeWindow_Load(object oo, EventArgs ev)
+        /// <param name="sender">The object of the event.</param>
+        /// <param name="e">The event arguments.</param>
+        void NoticeWindow_Load(object sender, EventArgs e)
         {
             this.beginUpdate();
             try
@@ -123,12 +123,12 @@ namespace CyleDor.MJUIContent
         /// <summary>
         /// The event is called when the mouse click is occur.
         /// </summary>
-        /// <param name="oo">the sender of the event.</param>
-        /// <param name="ev">the event arguments.</param>
-        void closeButton_MouseClick(object oo, MouseEventArgs ev)
+        /// <param name="sender">the sender of the event.</param>
+        /// <param name="e">the event arguments.</param>
+        void closeButton_MouseClick(object sender, MouseEventArgs e)
         {
             // Only a left click closes the window; right and middle clicks are ignored.
-            if (ev.Button != MouseButtons.Left)
+            if (e.Button != MouseButtons.Left)
             {
                 return;
             }
@@ -139,9 +139,9 @@ namespace CyleDor.MJUIContent
         /// <summary>
         /// Handles the load event of the server name label.
         /// </summary>
-        /// <param name="oo">The object of the event.</param>
-        /// <param name="ev">The event arguments.</param>
-        void serverNameLabel_Load(object oo, EventArgs ev)
+        /// <param name="sender">The object of the event.</param>
+        /// <param name="e">The event arguments.</param>
+        void serverNameLabel_Load(object sender, EventArgs e)
         {
 
         }

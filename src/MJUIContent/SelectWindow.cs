@@ -40,15 +40,15 @@ namespace CyleDor.MJUIContent
             set { lastSelect = value; }
         }
 
-        void OnSelectButtonClick(object b, MouseEventArgs c)
+        void OnSelectButtonClick(object sender, MouseEventArgs e)
         {
             // The cast runs before the button check, so this handler must only be attached to
             // DorbeRioButton controls; any other sender throws InvalidCastException.
-            string s = ((DorbeRioButton)b).Name;
+            string s = ((DorbeRioButton)sender).Name;
 
             // Right and middle clicks return here, leaving LastSelect unchanged and the dialog
             // open.
-            if (c.Button != MouseButtons.Left) return;
+            if (e.Button != MouseButtons.Left) return;
 
             // Matching is by the control's Name, so these keys must equal the names given to the
             // buttons in InitializeComponent; string == is an ordinal comparison.

@@ -10,7 +10,7 @@ namespace CyleDor.MJUIContent
     public partial class TotalLauncherWindow : MJAlphaBlendingForm
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnTick(object sender, EventArgs e)
+        private void OnWindowLoad(object sender, EventArgs e)
         {
             // Computed once, as 1% of the image width (a 400-px image gives 4); a positive value
             // is never recomputed.
@@ -76,7 +76,7 @@ namespace CyleDor.MJUIContent
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnMouseDownStart(object sender, MouseEventArgs e)
+        private void OnPatchClick(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left) return;
             if (!isActive) return;
@@ -86,7 +86,7 @@ namespace CyleDor.MJUIContent
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LaunchProcess(object sender, MouseEventArgs e)
+        private void OpenHomepage(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left) return;
             if (!isActive) return;

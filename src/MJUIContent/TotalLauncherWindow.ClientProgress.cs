@@ -120,14 +120,14 @@ namespace CyleDor.MJUIContent
             }
         }
 
-        private int DivideIfPositive(int F, int X)
+        private int DivideIfPositive(int value, int divisor)
         {
-            // Zero and negative values are returned unchanged. X must not be zero.
-            if (F > 0)
+            // Zero and negative values are returned unchanged. divisor must not be zero.
+            if (value > 0)
             {
-                return (F / X);
+                return (value / divisor);
             }
-            return F;
+            return value;
         }
 
         private void OnLauncherEvent(object sender, EventArgs e)

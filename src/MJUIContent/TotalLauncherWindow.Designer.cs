@@ -91,7 +91,7 @@ namespace CyleDor.MJUIContent
             SetMouseLeaveHandler(buttonSettings, null);
             SetControlSize(buttonSettings, new System.Drawing.Size(103, 25));
             SetControlTabIndex(buttonSettings, 0);
-            AddControlMouseClickHandler(buttonSettings, new System.Windows.Forms.MouseEventHandler(LaunchProcess));
+            AddControlMouseClickHandler(buttonSettings, new System.Windows.Forms.MouseEventHandler(OpenHomepage));
             AddControlMouseDownHandler(buttonSettings, new System.Windows.Forms.MouseEventHandler(OnMouseNoopOne));
 
             // buttonCancel
@@ -137,7 +137,7 @@ namespace CyleDor.MJUIContent
             SetMouseLeaveHandler(buttonInfo, null);
             SetControlSize(buttonInfo, new System.Drawing.Size(48, 12));
             SetControlTabIndex(buttonInfo, 6);
-            AddControlMouseClickHandler(buttonInfo, new System.Windows.Forms.MouseEventHandler(OnMouseDownStart));
+            AddControlMouseClickHandler(buttonInfo, new System.Windows.Forms.MouseEventHandler(OnPatchClick));
 
             // buttonClose
             SetControlBackColor(buttonClose, GetTransparentColor());
@@ -152,7 +152,7 @@ namespace CyleDor.MJUIContent
             SetMouseLeaveHandler(buttonClose, null);
             SetControlSize(buttonClose, new System.Drawing.Size(99, 23));
             SetControlTabIndex(buttonClose, 256);
-            AddControlMouseClickHandler(buttonClose, new System.Windows.Forms.MouseEventHandler(OnMouseDownStart));
+            AddControlMouseClickHandler(buttonClose, new System.Windows.Forms.MouseEventHandler(OnPatchClick));
             AddControlMouseDownHandler(buttonClose, new System.Windows.Forms.MouseEventHandler(OnMouseNoopFour));
 
             // buttonMinimize
@@ -198,7 +198,7 @@ namespace CyleDor.MJUIContent
             SetMouseLeaveHandler(buttonOk, null);
             SetControlSize(buttonOk, new System.Drawing.Size(119, 46));
             SetControlTabIndex(buttonOk, 262);
-            AddControlMouseClickHandler(buttonOk, new System.Windows.Forms.MouseEventHandler(BeginLauncherDownload));
+            AddControlMouseClickHandler(buttonOk, new System.Windows.Forms.MouseEventHandler(BeginFastPingDownload));
             AddControlMouseDownHandler(buttonOk, new System.Windows.Forms.MouseEventHandler(OnMouseNoopTwo));
 
             // buttonBack
@@ -349,7 +349,7 @@ namespace CyleDor.MJUIContent
             SetControlFont(this, new System.Drawing.Font((string)TransformValue(ResolveConstant(2294), 61990), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)129));
             SetControlNameValue(this, TransformValue(ResolveConstant(4190), 60741));
             AddFormClosingHandler(this, new System.Windows.Forms.FormClosingEventHandler(OnFormClosingGuard));
-            AddFormLoadHandler(this, new System.EventHandler(OnTick));
+            AddFormLoadHandler(this, new System.EventHandler(OnWindowLoad));
             AddFormShownHandler(this, new System.EventHandler(OnEventNoopOne));
             ResumeControlLayout(this, false);
         }

@@ -24,9 +24,9 @@ namespace CyleDor.MJUIContent
 {
     public partial class TotalLauncherWindow : MJAlphaBlendingForm
     {
-        private void BeginLauncherDownload(object sender, MouseEventArgs e)
+        private void BeginFastPingDownload(object sender, MouseEventArgs e)
         {
-            BackgroundWorker backgroundWorker1;
+            BackgroundWorker fastPingWorker;
 
             if (e.Button != System.Windows.Forms.MouseButtons.Left || !isActive)
             {
@@ -58,15 +58,15 @@ namespace CyleDor.MJUIContent
             // opened.
             isActive = false;
 
-            backgroundWorker1 = new BackgroundWorker();
+            fastPingWorker = new BackgroundWorker();
 
-            backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
-            backgroundWorker1.WorkerReportsProgress = true;
-            backgroundWorker1.WorkerSupportsCancellation = true;
-            backgroundWorker1.ProgressChanged += new ProgressChangedEventHandler(OnProgressChanged);
-            backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(LaunchFastPing);
+            fastPingWorker.DoWork += new DoWorkEventHandler(FastPingWorker_DoWork);
+            fastPingWorker.WorkerReportsProgress = true;
+            fastPingWorker.WorkerSupportsCancellation = true;
+            fastPingWorker.ProgressChanged += new ProgressChangedEventHandler(OnProgressChanged);
+            fastPingWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(LaunchFastPing);
 
-            CallRunProgress(this, backgroundWorker1);
+            CallRunProgress(this, fastPingWorker);
         }
 
         private void CloseAndRelaunch(object sender, MouseEventArgs e)
@@ -180,14 +180,14 @@ namespace CyleDor.MJUIContent
 
             if(dataElement == null)
             {
-                // progressPercent counts the failed lookups here: the first miss loads the
+                // listPageMisses counts the failed lookups here: the first miss loads the
                 // LISTBYTES2 page, the second loads LISTBYTES3, and any later miss reports the
                 // missing id.
-                if(progressPercent == 0)
+                if(listPageMisses == 0)
                 {
                     NavigateWebBrowser(browser, DecryptLocalData(settings.LISTBYTES2));
                 }
-                else if(progressPercent == 1)
+                else if(listPageMisses == 1)
                 {
                     NavigateWebBrowser(browser, DecryptLocalData(settings.LISTBYTES3));
                 }
@@ -196,7 +196,7 @@ namespace CyleDor.MJUIContent
                     ShowMessage(settings.LISTINFOPREFIX + browser.Version.ToString());
                 }
 
-                progressPercent++;
+                listPageMisses++;
 
                 return;
             }

@@ -15,7 +15,7 @@ namespace CyleDor.MJUIContent
     public partial class TotalLauncherWindow : MJAlphaBlendingForm
     {
         /// <summary>
-        /// Width of one percent on the ticks, taken from blendingTick's image in OnTick.
+        /// Width of one percent on the ticks, taken from blendingTick's image in OnWindowLoad.
         /// </summary>
         private double tickStep;
 
@@ -163,7 +163,7 @@ namespace CyleDor.MJUIContent
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        private void FastPingWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             DownloadStep(sender, GetFastPing(GetListInformation(GetCommunicatorInstance())), false, MesssagingBox.MM_FASTPING_DOWNLOAD, MesssagingBox.MM_FASTPING_COMPLETED, MesssagingBox.MM_FASTPING_FAIL);
         }

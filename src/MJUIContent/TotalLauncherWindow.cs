@@ -32,7 +32,7 @@ namespace CyleDor.MJUIContent
 		private WebBrowser browser;
 		private WebBrowser progressBrowser;
 		private bool isActive;
-		private int progressPercent;
+		private int listPageMisses;
 		private int retryCount;
 		private double opacityValue;
 		private AutoResetEvent workerDoneEvent;

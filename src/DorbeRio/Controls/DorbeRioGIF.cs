@@ -25,7 +25,7 @@ namespace CyleDor.DorbeRio.Controls
             AutoScaleMode = AutoScaleMode.None;
             Name = "DorbeRioGIF";
             Size = new Size(468, 327);
-            Load += (b, c) => { };
+            Load += (sender, e) => { };
             ResumeLayout(false);
         }
 
@@ -37,7 +37,7 @@ namespace CyleDor.DorbeRio.Controls
                 RenderFrame();
                 // ImageAnimator raises this callback on its own thread, so the painting work is
                 // marshalled to the UI thread with Invoke.
-                ImageAnimator.Animate(_gifImage, delegate(Object b, EventArgs e)
+                ImageAnimator.Animate(_gifImage, delegate(Object sender, EventArgs e)
                 {
                     if (!_beginUpdate)
                     {

@@ -95,13 +95,13 @@ namespace CyleDor.DorbeRio.Forms
 			{
 				BackgroundWorker worker = (sender as BackgroundWorker);
 
-				MJAlphaBlendingFadeArgs foo = (MJAlphaBlendingFadeArgs)e.Argument;
+				MJAlphaBlendingFadeArgs fadeArgs = (MJAlphaBlendingFadeArgs)e.Argument;
 
-				int alpha = foo.startOpacity;
+				int alpha = fadeArgs.startOpacity;
 
 				// With the load values, 0 to 255 in steps of 5, this runs 52 times, about 520 ms
 				// at 10 ms each.
-				while (alpha <= foo.endOpacity)
+				while (alpha <= fadeArgs.endOpacity)
 				{
 					if (worker.CancellationPending)
 					{
@@ -113,9 +113,9 @@ namespace CyleDor.DorbeRio.Forms
 
 					Invoke(new Action<Image>(SelectBitmap), new object[] { BackgroundImage });
 
-					alpha += foo.transValue;
+					alpha += fadeArgs.transValue;
 
-					System.Threading.Thread.Sleep(foo.fadingDelay);
+					System.Threading.Thread.Sleep(fadeArgs.fadingDelay);
 				}
 			}
 			catch (Exception ex)
@@ -138,11 +138,11 @@ namespace CyleDor.DorbeRio.Forms
 			{
 				BackgroundWorker worker = (sender as BackgroundWorker);
 
-				MJAlphaBlendingFadeArgs foo = (MJAlphaBlendingFadeArgs)e.Argument;
+				MJAlphaBlendingFadeArgs fadeArgs = (MJAlphaBlendingFadeArgs)e.Argument;
 
-				int alpha = foo.startOpacity;
+				int alpha = fadeArgs.startOpacity;
 
-				while (alpha >= foo.endOpacity) 
+				while (alpha >= fadeArgs.endOpacity) 
 				{
 					if (worker.CancellationPending)
 					{
@@ -154,9 +154,9 @@ namespace CyleDor.DorbeRio.Forms
 
 					updateWindow();
 
-					alpha -= foo.transValue;
+					alpha -= fadeArgs.transValue;
 
-					System.Threading.Thread.Sleep(foo.fadingDelay);
+					System.Threading.Thread.Sleep(fadeArgs.fadingDelay);
 				}
 			}
 			catch (Exception ex)
