@@ -98,12 +98,12 @@ namespace CyleDor.Tests
                 using (Dialogs dialogs = new Dialogs())
                 {
                     ServerInfo.Patch.Url = "";
-                    Ui.Click(window, "buttonClose");
+                    Ui.Click(window, "buttonPatch");
                     Ui.Until(() => Ui.Field<bool>(window, "isActive"));
                     Assert.Empty(dialogs.Seen);
 
                     ServerInfo.Patch.Url = Server.FileUrl("missing.zip");
-                    Ui.Click(window, "buttonClose");
+                    Ui.Click(window, "buttonPatch");
                     Ui.Until(() => Ui.Field<bool>(window, "isActive") && dialogs.Seen.Count == 1);
                     Assert.Equal("MJLMessageBox", dialogs.Seen[0]);
                     Assert.False(File.Exists(Path.Combine(folder, "missing.zip")));
@@ -117,15 +117,15 @@ namespace CyleDor.Tests
             Ui.Serve(folder =>
             {
                 string log = Path.Combine(folder, "fastping.log");
-                Ui.Click(Ui.Launcher(), "buttonOk");
+                Ui.Click(Ui.Launcher(), "buttonFastPing");
                 Ui.Until(() => Lines(log).Length == 1);
 
                 // Up to date now, so a new window starts it at once; without an address nothing starts.
                 TotalLauncherWindow window = Ui.Launcher();
-                Ui.Click(window, "buttonOk");
+                Ui.Click(window, "buttonFastPing");
                 Ui.Until(() => Lines(log).Length == 2);
                 Communicator.getInstance().ListInformation.FastPing.Url = null;
-                Ui.Click(window, "buttonOk");
+                Ui.Click(window, "buttonFastPing");
                 Assert.True(Ui.Field<bool>(window, "isActive"));
             });
         }
@@ -135,7 +135,7 @@ namespace CyleDor.Tests
         {
             Ui.Serve(folder =>
             {
-                foreach (string button in new[] { "buttonBack", "buttonExit" })
+                foreach (string button in new[] { "buttonRelaunch", "buttonCleanRelaunch" })
                 {
                     TotalLauncherWindow window = Ui.Launcher();
                     MediaPlayerClass player = Ui.Field<MediaPlayerClass>(window, "mediaPlayer");
@@ -155,7 +155,7 @@ namespace CyleDor.Tests
             Ui.Serve(folder =>
             {
                 TotalLauncherWindow window = Ui.Launcher();
-                Ui.Click(window, "buttonCancel");
+                Ui.Click(window, "buttonClose");
                 Assert.True(window.IsDisposed);
             });
         }

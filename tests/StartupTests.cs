@@ -86,11 +86,11 @@ namespace CyleDor.Tests
                 foreach (string homepage in new[] { "ftp://" + settings.Host + "/", "index.html", "" })
                 {
                     ServerInfo.Homepage = homepage;
-                    Ui.Click(window, "buttonSettings");
+                    Ui.Click(window, "buttonHomepage");
                 }
                 // Mono has no program here to open a web address with, so trying to is seen failing.
                 ServerInfo.Homepage = settings.getUrl("/");
-                TargetInvocationException opening = Assert.Throws<TargetInvocationException>(() => Ui.Click(window, "buttonSettings"));
+                TargetInvocationException opening = Assert.Throws<TargetInvocationException>(() => Ui.Click(window, "buttonHomepage"));
                 Assert.IsType<Win32Exception>(opening.InnerException);
             });
         }
@@ -110,7 +110,7 @@ namespace CyleDor.Tests
                     Ui.Click(form, "PeCMVEHbO");
                 }))
                 {
-                    Ui.Click(window, "buttonHelp");
+                    Ui.Click(window, "buttonNotice");
                 }
                 Assert.Equal("Stand-in Server", name.LabelMessage);
                 Assert.Equal("Served by the game server stand-in.", notice.LabelMessage);
@@ -118,7 +118,7 @@ namespace CyleDor.Tests
                 Assert.Equal(10f, notice.LabelFont.Size);
 
                 MJServerInfo before = ServerInfo;
-                Ui.Click(window, "buttonMinimize");
+                Ui.Click(window, "buttonRefresh");
                 Ui.Until(() => ServerInfo != before);
             });
         }

@@ -17,16 +17,16 @@ namespace CyleDor.MJUIContent
             blendingTick = new DorbeRio.Controls.DorbeRioTick();
             tickAutoUpdate = new DorbeRio.Controls.DorbeRioTick();
             buttonConnect = new DorbeRio.Controls.DorbeRioButton();
-            buttonSettings = new DorbeRio.Controls.DorbeRioButton();
-            buttonCancel = new DorbeRio.Controls.DorbeRioButton();
-            buttonStart = new DorbeRio.Controls.DorbeRioButton();
-            buttonInfo = new DorbeRio.Controls.DorbeRioButton();
+            buttonHomepage = new DorbeRio.Controls.DorbeRioButton();
             buttonClose = new DorbeRio.Controls.DorbeRioButton();
             buttonMinimize = new DorbeRio.Controls.DorbeRioButton();
-            buttonHelp = new DorbeRio.Controls.DorbeRioButton();
-            buttonOk = new DorbeRio.Controls.DorbeRioButton();
-            buttonBack = new DorbeRio.Controls.DorbeRioButton();
-            buttonExit = new DorbeRio.Controls.DorbeRioButton();
+            buttonInfo = new DorbeRio.Controls.DorbeRioButton();
+            buttonPatch = new DorbeRio.Controls.DorbeRioButton();
+            buttonRefresh = new DorbeRio.Controls.DorbeRioButton();
+            buttonNotice = new DorbeRio.Controls.DorbeRioButton();
+            buttonFastPing = new DorbeRio.Controls.DorbeRioButton();
+            buttonRelaunch = new DorbeRio.Controls.DorbeRioButton();
+            buttonCleanRelaunch = new DorbeRio.Controls.DorbeRioButton();
             labelMessage = new DorbeRio.Controls.DorbeRioLabel();
             browser = new System.Windows.Forms.WebBrowser();
             progressBrowser = new System.Windows.Forms.WebBrowser();
@@ -78,51 +78,51 @@ namespace CyleDor.MJUIContent
             AddUserControlLoadHandler(buttonConnect, new System.EventHandler(OnLoadNoop));
             AddControlMouseClickHandler(buttonConnect, new System.Windows.Forms.MouseEventHandler(StartBackgroundLaunch));
 
-            // buttonSettings
-            SetControlBackColor(buttonSettings, GetTransparentColor());
-            SetControlBackgroundImage(buttonSettings, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3100), 59053)));
-            SetControlBackgroundImageLayout(buttonSettings, System.Windows.Forms.ImageLayout.None);
-            SetBaseImage(buttonSettings, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3304), 57731)));
-            SetControlCursor(buttonSettings, GetHandCursor());
-            SetHoverImage(buttonSettings, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3342), 62369)));
-            SetControlLocation(buttonSettings, new System.Drawing.Point(567, 427));
-            SetControlName(buttonSettings, TransformValue(ResolveConstant(3382), 60688));
-            SetMouseEnterHandler(buttonSettings, null);
-            SetMouseLeaveHandler(buttonSettings, null);
-            SetControlSize(buttonSettings, new System.Drawing.Size(103, 25));
-            SetControlTabIndex(buttonSettings, 0);
-            AddControlMouseClickHandler(buttonSettings, new System.Windows.Forms.MouseEventHandler(OpenHomepage));
-            AddControlMouseDownHandler(buttonSettings, new System.Windows.Forms.MouseEventHandler(OnMouseNoopOne));
+            // buttonHomepage
+            SetControlBackColor(buttonHomepage, GetTransparentColor());
+            SetControlBackgroundImage(buttonHomepage, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3100), 59053)));
+            SetControlBackgroundImageLayout(buttonHomepage, System.Windows.Forms.ImageLayout.None);
+            SetBaseImage(buttonHomepage, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3304), 57731)));
+            SetControlCursor(buttonHomepage, GetHandCursor());
+            SetHoverImage(buttonHomepage, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3342), 62369)));
+            SetControlLocation(buttonHomepage, new System.Drawing.Point(567, 427));
+            SetControlName(buttonHomepage, TransformValue(ResolveConstant(3382), 60688));
+            SetMouseEnterHandler(buttonHomepage, null);
+            SetMouseLeaveHandler(buttonHomepage, null);
+            SetControlSize(buttonHomepage, new System.Drawing.Size(103, 25));
+            SetControlTabIndex(buttonHomepage, 0);
+            AddControlMouseClickHandler(buttonHomepage, new System.Windows.Forms.MouseEventHandler(OpenHomepage));
+            AddControlMouseDownHandler(buttonHomepage, new System.Windows.Forms.MouseEventHandler(OnMouseNoopOne));
 
-            // buttonCancel
-            SetControlBackColor(buttonCancel, GetTransparentColor());
-            SetControlBackgroundImage(buttonCancel, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3150), 60503)));
-            SetControlBackgroundImageLayout(buttonCancel, System.Windows.Forms.ImageLayout.None);
-            SetBaseImage(buttonCancel, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3202), 63068)));
-            SetControlCursor(buttonCancel, GetHandCursor());
-            SetHoverImage(buttonCancel, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3242), 61485)));
-            SetControlLocation(buttonCancel, new System.Drawing.Point(715, 86));
-            SetControlName(buttonCancel, TransformValue(ResolveConstant(3284), 58514));
-            SetMouseEnterHandler(buttonCancel, null);
-            SetMouseLeaveHandler(buttonCancel, null);
-            SetControlSize(buttonCancel, new System.Drawing.Size(28, 27));
-            SetControlTabIndex(buttonCancel, 4);
-            AddControlMouseClickHandler(buttonCancel, new System.Windows.Forms.MouseEventHandler(OnCloseClick));
+            // buttonClose
+            SetControlBackColor(buttonClose, GetTransparentColor());
+            SetControlBackgroundImage(buttonClose, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3150), 60503)));
+            SetControlBackgroundImageLayout(buttonClose, System.Windows.Forms.ImageLayout.None);
+            SetBaseImage(buttonClose, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3202), 63068)));
+            SetControlCursor(buttonClose, GetHandCursor());
+            SetHoverImage(buttonClose, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3242), 61485)));
+            SetControlLocation(buttonClose, new System.Drawing.Point(715, 86));
+            SetControlName(buttonClose, TransformValue(ResolveConstant(3284), 58514));
+            SetMouseEnterHandler(buttonClose, null);
+            SetMouseLeaveHandler(buttonClose, null);
+            SetControlSize(buttonClose, new System.Drawing.Size(28, 27));
+            SetControlTabIndex(buttonClose, 4);
+            AddControlMouseClickHandler(buttonClose, new System.Windows.Forms.MouseEventHandler(OnCloseClick));
 
-            // buttonStart
-            SetControlBackColor(buttonStart, GetTransparentColor());
-            SetControlBackgroundImage(buttonStart, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2606), 63228)));
-            SetControlBackgroundImageLayout(buttonStart, System.Windows.Forms.ImageLayout.None);
-            SetBaseImage(buttonStart, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2654), 60082)));
-            SetControlCursor(buttonStart, GetHandCursor());
-            SetHoverImage(buttonStart, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2690), 62093)));
-            SetControlLocation(buttonStart, new System.Drawing.Point(690, 87));
-            SetControlName(buttonStart, TransformValue(ResolveConstant(2728), 60129));
-            SetMouseEnterHandler(buttonStart, null);
-            SetMouseLeaveHandler(buttonStart, null);
-            SetControlSize(buttonStart, new System.Drawing.Size(22, 27));
-            SetControlTabIndex(buttonStart, 5);
-            AddControlMouseClickHandler(buttonStart, new System.Windows.Forms.MouseEventHandler(OnMinimizeClick));
+            // buttonMinimize
+            SetControlBackColor(buttonMinimize, GetTransparentColor());
+            SetControlBackgroundImage(buttonMinimize, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2606), 63228)));
+            SetControlBackgroundImageLayout(buttonMinimize, System.Windows.Forms.ImageLayout.None);
+            SetBaseImage(buttonMinimize, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2654), 60082)));
+            SetControlCursor(buttonMinimize, GetHandCursor());
+            SetHoverImage(buttonMinimize, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2690), 62093)));
+            SetControlLocation(buttonMinimize, new System.Drawing.Point(690, 87));
+            SetControlName(buttonMinimize, TransformValue(ResolveConstant(2728), 60129));
+            SetMouseEnterHandler(buttonMinimize, null);
+            SetMouseLeaveHandler(buttonMinimize, null);
+            SetControlSize(buttonMinimize, new System.Drawing.Size(22, 27));
+            SetControlTabIndex(buttonMinimize, 5);
+            AddControlMouseClickHandler(buttonMinimize, new System.Windows.Forms.MouseEventHandler(OnMinimizeClick));
 
             // buttonInfo
             SetControlBackColor(buttonInfo, GetTransparentColor());
@@ -139,99 +139,99 @@ namespace CyleDor.MJUIContent
             SetControlTabIndex(buttonInfo, 6);
             AddControlMouseClickHandler(buttonInfo, new System.Windows.Forms.MouseEventHandler(OnPatchClick));
 
-            // buttonClose
-            SetControlBackColor(buttonClose, GetTransparentColor());
-            SetControlBackgroundImage(buttonClose, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3400), 59071)));
-            SetControlBackgroundImageLayout(buttonClose, System.Windows.Forms.ImageLayout.None);
-            SetBaseImage(buttonClose, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3454), 59037)));
-            SetControlCursor(buttonClose, GetHandCursor());
-            SetHoverImage(buttonClose, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3496), 59508)));
-            SetControlLocation(buttonClose, new System.Drawing.Point(603, 462));
-            SetControlName(buttonClose, TransformValue(ResolveConstant(3540), 61411));
-            SetMouseEnterHandler(buttonClose, null);
-            SetMouseLeaveHandler(buttonClose, null);
-            SetControlSize(buttonClose, new System.Drawing.Size(99, 23));
-            SetControlTabIndex(buttonClose, 256);
-            AddControlMouseClickHandler(buttonClose, new System.Windows.Forms.MouseEventHandler(OnPatchClick));
-            AddControlMouseDownHandler(buttonClose, new System.Windows.Forms.MouseEventHandler(OnMouseNoopFour));
+            // buttonPatch
+            SetControlBackColor(buttonPatch, GetTransparentColor());
+            SetControlBackgroundImage(buttonPatch, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3400), 59071)));
+            SetControlBackgroundImageLayout(buttonPatch, System.Windows.Forms.ImageLayout.None);
+            SetBaseImage(buttonPatch, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3454), 59037)));
+            SetControlCursor(buttonPatch, GetHandCursor());
+            SetHoverImage(buttonPatch, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3496), 59508)));
+            SetControlLocation(buttonPatch, new System.Drawing.Point(603, 462));
+            SetControlName(buttonPatch, TransformValue(ResolveConstant(3540), 61411));
+            SetMouseEnterHandler(buttonPatch, null);
+            SetMouseLeaveHandler(buttonPatch, null);
+            SetControlSize(buttonPatch, new System.Drawing.Size(99, 23));
+            SetControlTabIndex(buttonPatch, 256);
+            AddControlMouseClickHandler(buttonPatch, new System.Windows.Forms.MouseEventHandler(OnPatchClick));
+            AddControlMouseDownHandler(buttonPatch, new System.Windows.Forms.MouseEventHandler(OnMouseNoopFour));
 
-            // buttonMinimize
-            SetControlBackColor(buttonMinimize, GetTransparentColor());
-            SetControlBackgroundImage(buttonMinimize, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1930), 60698)));
-            SetControlBackgroundImageLayout(buttonMinimize, System.Windows.Forms.ImageLayout.None);
-            SetBaseImage(buttonMinimize, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1982), 60295)));
-            SetControlCursor(buttonMinimize, GetHandCursor());
-            SetHoverImage(buttonMinimize, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1888), 58269)));
-            SetControlLocation(buttonMinimize, new System.Drawing.Point(887, 50));
-            SetControlName(buttonMinimize, TransformValue(ResolveConstant(4030), 63347));
-            SetMouseEnterHandler(buttonMinimize, null);
-            SetMouseLeaveHandler(buttonMinimize, null);
-            SetControlSize(buttonMinimize, new System.Drawing.Size(23, 22));
-            SetControlTabIndex(buttonMinimize, 257);
-            AddControlMouseClickHandler(buttonMinimize, new System.Windows.Forms.MouseEventHandler(OnRefreshClick));
+            // buttonRefresh
+            SetControlBackColor(buttonRefresh, GetTransparentColor());
+            SetControlBackgroundImage(buttonRefresh, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1930), 60698)));
+            SetControlBackgroundImageLayout(buttonRefresh, System.Windows.Forms.ImageLayout.None);
+            SetBaseImage(buttonRefresh, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1982), 60295)));
+            SetControlCursor(buttonRefresh, GetHandCursor());
+            SetHoverImage(buttonRefresh, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1888), 58269)));
+            SetControlLocation(buttonRefresh, new System.Drawing.Point(887, 50));
+            SetControlName(buttonRefresh, TransformValue(ResolveConstant(4030), 63347));
+            SetMouseEnterHandler(buttonRefresh, null);
+            SetMouseLeaveHandler(buttonRefresh, null);
+            SetControlSize(buttonRefresh, new System.Drawing.Size(23, 22));
+            SetControlTabIndex(buttonRefresh, 257);
+            AddControlMouseClickHandler(buttonRefresh, new System.Windows.Forms.MouseEventHandler(OnRefreshClick));
 
-            // buttonHelp
-            SetControlBackColor(buttonHelp, GetTransparentColor());
-            SetControlBackgroundImage(buttonHelp, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(4050), 57770)));
-            SetControlBackgroundImageLayout(buttonHelp, System.Windows.Forms.ImageLayout.None);
-            SetBaseImage(buttonHelp, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(4104), 59277)));
-            SetControlCursor(buttonHelp, GetHandCursor());
-            SetHoverImage(buttonHelp, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(4146), 59434)));
-            SetControlLocation(buttonHelp, new System.Drawing.Point(918, 161));
-            SetControlName(buttonHelp, TransformValue(ResolveConstant(2744), 57943));
-            SetMouseEnterHandler(buttonHelp, null);
-            SetMouseLeaveHandler(buttonHelp, null);
-            SetControlSize(buttonHelp, new System.Drawing.Size(140, 34));
-            SetControlTabIndex(buttonHelp, 258);
-            AddControlMouseClickHandler(buttonHelp, new System.Windows.Forms.MouseEventHandler(OnNoticeClick));
+            // buttonNotice
+            SetControlBackColor(buttonNotice, GetTransparentColor());
+            SetControlBackgroundImage(buttonNotice, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(4050), 57770)));
+            SetControlBackgroundImageLayout(buttonNotice, System.Windows.Forms.ImageLayout.None);
+            SetBaseImage(buttonNotice, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(4104), 59277)));
+            SetControlCursor(buttonNotice, GetHandCursor());
+            SetHoverImage(buttonNotice, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(4146), 59434)));
+            SetControlLocation(buttonNotice, new System.Drawing.Point(918, 161));
+            SetControlName(buttonNotice, TransformValue(ResolveConstant(2744), 57943));
+            SetMouseEnterHandler(buttonNotice, null);
+            SetMouseLeaveHandler(buttonNotice, null);
+            SetControlSize(buttonNotice, new System.Drawing.Size(140, 34));
+            SetControlTabIndex(buttonNotice, 258);
+            AddControlMouseClickHandler(buttonNotice, new System.Windows.Forms.MouseEventHandler(OnNoticeClick));
 
-            // buttonOk
-            SetControlBackColor(buttonOk, GetTransparentColor());
-            SetControlBackgroundImage(buttonOk, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2766), 59207)));
-            SetControlBackgroundImageLayout(buttonOk, System.Windows.Forms.ImageLayout.None);
-            SetBaseImage(buttonOk, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2824), 57523)));
-            SetControlCursor(buttonOk, GetHandCursor());
-            SetHoverImage(buttonOk, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3676), 58121)));
-            SetControlLocation(buttonOk, new System.Drawing.Point(887, 222));
-            SetControlName(buttonOk, TransformValue(ResolveConstant(3724), 59847));
-            SetMouseEnterHandler(buttonOk, null);
-            SetMouseLeaveHandler(buttonOk, null);
-            SetControlSize(buttonOk, new System.Drawing.Size(119, 46));
-            SetControlTabIndex(buttonOk, 262);
-            AddControlMouseClickHandler(buttonOk, new System.Windows.Forms.MouseEventHandler(BeginFastPingDownload));
-            AddControlMouseDownHandler(buttonOk, new System.Windows.Forms.MouseEventHandler(OnMouseNoopTwo));
+            // buttonFastPing
+            SetControlBackColor(buttonFastPing, GetTransparentColor());
+            SetControlBackgroundImage(buttonFastPing, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2766), 59207)));
+            SetControlBackgroundImageLayout(buttonFastPing, System.Windows.Forms.ImageLayout.None);
+            SetBaseImage(buttonFastPing, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(2824), 57523)));
+            SetControlCursor(buttonFastPing, GetHandCursor());
+            SetHoverImage(buttonFastPing, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3676), 58121)));
+            SetControlLocation(buttonFastPing, new System.Drawing.Point(887, 222));
+            SetControlName(buttonFastPing, TransformValue(ResolveConstant(3724), 59847));
+            SetMouseEnterHandler(buttonFastPing, null);
+            SetMouseLeaveHandler(buttonFastPing, null);
+            SetControlSize(buttonFastPing, new System.Drawing.Size(119, 46));
+            SetControlTabIndex(buttonFastPing, 262);
+            AddControlMouseClickHandler(buttonFastPing, new System.Windows.Forms.MouseEventHandler(BeginFastPingDownload));
+            AddControlMouseDownHandler(buttonFastPing, new System.Windows.Forms.MouseEventHandler(OnMouseNoopTwo));
 
-            // buttonBack
-            SetControlBackColor(buttonBack, GetTransparentColor());
-            SetControlBackgroundImage(buttonBack, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3750), 59156)));
-            SetControlBackgroundImageLayout(buttonBack, System.Windows.Forms.ImageLayout.None);
-            SetBaseImage(buttonBack, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3562), 58673)));
-            SetControlCursor(buttonBack, GetHandCursor());
-            SetHoverImage(buttonBack, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3606), 61333)));
-            SetControlLocation(buttonBack, new System.Drawing.Point(918, 371));
-            SetControlName(buttonBack, TransformValue(ResolveConstant(3652), 57879));
-            SetMouseEnterHandler(buttonBack, null);
-            SetMouseLeaveHandler(buttonBack, null);
-            SetControlSize(buttonBack, new System.Drawing.Size(119, 46));
-            SetControlTabIndex(buttonBack, 263);
-            AddControlMouseClickHandler(buttonBack, new System.Windows.Forms.MouseEventHandler(StopAndRelaunch));
-            AddControlMouseDownHandler(buttonBack, new System.Windows.Forms.MouseEventHandler(OnMouseNoopThree));
+            // buttonRelaunch
+            SetControlBackColor(buttonRelaunch, GetTransparentColor());
+            SetControlBackgroundImage(buttonRelaunch, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3750), 59156)));
+            SetControlBackgroundImageLayout(buttonRelaunch, System.Windows.Forms.ImageLayout.None);
+            SetBaseImage(buttonRelaunch, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3562), 58673)));
+            SetControlCursor(buttonRelaunch, GetHandCursor());
+            SetHoverImage(buttonRelaunch, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(3606), 61333)));
+            SetControlLocation(buttonRelaunch, new System.Drawing.Point(918, 371));
+            SetControlName(buttonRelaunch, TransformValue(ResolveConstant(3652), 57879));
+            SetMouseEnterHandler(buttonRelaunch, null);
+            SetMouseLeaveHandler(buttonRelaunch, null);
+            SetControlSize(buttonRelaunch, new System.Drawing.Size(119, 46));
+            SetControlTabIndex(buttonRelaunch, 263);
+            AddControlMouseClickHandler(buttonRelaunch, new System.Windows.Forms.MouseEventHandler(StopAndRelaunch));
+            AddControlMouseDownHandler(buttonRelaunch, new System.Windows.Forms.MouseEventHandler(OnMouseNoopThree));
 
-            // buttonExit
-            SetControlBackColor(buttonExit, GetTransparentColor());
-            SetControlBackgroundImage(buttonExit, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1702), 62495)));
-            SetControlBackgroundImageLayout(buttonExit, System.Windows.Forms.ImageLayout.None);
-            SetBaseImage(buttonExit, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1762), 60578)));
-            SetControlCursor(buttonExit, GetHandCursor());
-            SetHoverImage(buttonExit, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1810), 63715)));
-            SetControlLocation(buttonExit, new System.Drawing.Point(972, 505));
-            SetControlName(buttonExit, TransformValue(ResolveConstant(1860), 62741));
-            SetMouseEnterHandler(buttonExit, null);
-            SetMouseLeaveHandler(buttonExit, null);
-            SetControlSize(buttonExit, new System.Drawing.Size(65, 61));
-            SetControlTabIndex(buttonExit, 264);
-            AddUserControlLoadHandler(buttonExit, new System.EventHandler(OnEventNoopThree));
-            AddControlMouseClickHandler(buttonExit, new System.Windows.Forms.MouseEventHandler(CloseAndRelaunch));
+            // buttonCleanRelaunch
+            SetControlBackColor(buttonCleanRelaunch, GetTransparentColor());
+            SetControlBackgroundImage(buttonCleanRelaunch, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1702), 62495)));
+            SetControlBackgroundImageLayout(buttonCleanRelaunch, System.Windows.Forms.ImageLayout.None);
+            SetBaseImage(buttonCleanRelaunch, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1762), 60578)));
+            SetControlCursor(buttonCleanRelaunch, GetHandCursor());
+            SetHoverImage(buttonCleanRelaunch, (System.Drawing.Image)GetResourceObject(resources, TransformValue(ResolveConstant(1810), 63715)));
+            SetControlLocation(buttonCleanRelaunch, new System.Drawing.Point(972, 505));
+            SetControlName(buttonCleanRelaunch, TransformValue(ResolveConstant(1860), 62741));
+            SetMouseEnterHandler(buttonCleanRelaunch, null);
+            SetMouseLeaveHandler(buttonCleanRelaunch, null);
+            SetControlSize(buttonCleanRelaunch, new System.Drawing.Size(65, 61));
+            SetControlTabIndex(buttonCleanRelaunch, 264);
+            AddUserControlLoadHandler(buttonCleanRelaunch, new System.EventHandler(OnEventNoopThree));
+            AddControlMouseClickHandler(buttonCleanRelaunch, new System.Windows.Forms.MouseEventHandler(CloseAndRelaunch));
 
             // labelMessage
             SetControlBackColor(labelMessage, GetTransparentColor());
@@ -330,20 +330,20 @@ namespace CyleDor.MJUIContent
             AddControlToCollection(GetControlCollection(this), titleLabel);
             AddControlToCollection(GetControlCollection(this), loadingGif);
             AddControlToCollection(GetControlCollection(this), buttonDownload);
-            AddControlToCollection(GetControlCollection(this), buttonSettings);
+            AddControlToCollection(GetControlCollection(this), buttonHomepage);
             AddControlToCollection(GetControlCollection(this), buttonConnect);
-            AddControlToCollection(GetControlCollection(this), buttonExit);
-            AddControlToCollection(GetControlCollection(this), buttonBack);
-            AddControlToCollection(GetControlCollection(this), buttonOk);
+            AddControlToCollection(GetControlCollection(this), buttonCleanRelaunch);
+            AddControlToCollection(GetControlCollection(this), buttonRelaunch);
+            AddControlToCollection(GetControlCollection(this), buttonFastPing);
             AddControlToCollection(GetControlCollection(this), progressBrowser);
             AddControlToCollection(GetControlCollection(this), browser);
             AddControlToCollection(GetControlCollection(this), labelMessage);
-            AddControlToCollection(GetControlCollection(this), buttonHelp);
+            AddControlToCollection(GetControlCollection(this), buttonNotice);
+            AddControlToCollection(GetControlCollection(this), buttonRefresh);
+            AddControlToCollection(GetControlCollection(this), buttonPatch);
+            AddControlToCollection(GetControlCollection(this), buttonInfo);
             AddControlToCollection(GetControlCollection(this), buttonMinimize);
             AddControlToCollection(GetControlCollection(this), buttonClose);
-            AddControlToCollection(GetControlCollection(this), buttonInfo);
-            AddControlToCollection(GetControlCollection(this), buttonStart);
-            AddControlToCollection(GetControlCollection(this), buttonCancel);
             AddControlToCollection(GetControlCollection(this), tickAutoUpdate);
             AddControlToCollection(GetControlCollection(this), blendingTick);
             SetControlFont(this, new System.Drawing.Font((string)TransformValue(ResolveConstant(2294), 61990), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)129));
