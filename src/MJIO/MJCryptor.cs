@@ -16,12 +16,12 @@ namespace CyleDor.MJIO
         public static string toHexString(byte[] b, string tok)
         {
             StringBuilder stringBuilder = new StringBuilder(b.Length * 5);
-            int num = b.Length;
-            for (int i = 0; i < num; i++)
+            int length = b.Length;
+            for (int i = 0; i < length; i++)
             {
                 stringBuilder.Append(GetIndexedValue(LoadString(5532), 61435));
                 stringBuilder.Append(b[i].ToString((string)GetIndexedValue(LoadString(5540), 60294)));
-                if (i != num - 1)
+                if (i != length - 1)
                 {
                     stringBuilder.Append(GetIndexedValue(LoadString(5548), 60477));
                 }
@@ -31,17 +31,17 @@ namespace CyleDor.MJIO
 
         public static byte[] toHexBytes(string s, string tok)
         {
-            string[] array = s.Split(new string[]
+            string[] parts = s.Split(new string[]
             {
                 tok
             }, StringSplitOptions.None);
-            int num = array.Length;
-            byte[] array2 = new byte[num];
-            for (int i = 0; i < num; i++)
+            int length = parts.Length;
+            byte[] bytes = new byte[length];
+            for (int i = 0; i < length; i++)
             {
-                array2[i] = ParseHexByte(array[i], 16);
+                bytes[i] = ParseHexByte(parts[i], 16);
             }
-            return array2;
+            return bytes;
         }
 
         public static string toHashString(byte[] src)
@@ -53,13 +53,13 @@ namespace CyleDor.MJIO
         {
             byte[] source = (byte[])b;
             byte[] key = (byte[])c;
-            int num = source.Length;
-            byte[] array = new byte[num];
-            for (int i = 0; i < num; i++)
+            int length = source.Length;
+            byte[] result = new byte[length];
+            for (int i = 0; i < length; i++)
             {
-                array[i] = (byte)((source[i] ^ key[i % key.Length]) & 255);
+                result[i] = (byte)((source[i] ^ key[i % key.Length]) & 255);
             }
-            return array;
+            return result;
         }
 
         public static byte[] uEncryptS(string serverurl)
@@ -78,13 +78,13 @@ namespace CyleDor.MJIO
         {
             byte[] source = (byte[])b;
             byte[] key = (byte[])c;
-            int num = source.Length;
-            byte[] array = new byte[num];
-            for (int i = 0; i < num; i++)
+            int length = source.Length;
+            byte[] result = new byte[length];
+            for (int i = 0; i < length; i++)
             {
-                array[i] = (byte)((source[i] ^ key[i % key.Length]) & 255);
+                result[i] = (byte)((source[i] ^ key[i % key.Length]) & 255);
             }
-            return (string)GetEncodedString(GetUtf8Encoding(), array);
+            return (string)GetEncodedString(GetUtf8Encoding(), result);
         }
 
         public static string uDecryptL(byte[] b)
@@ -99,32 +99,32 @@ namespace CyleDor.MJIO
 
         public static byte[] dDecrypt(string s)
         {
-            string[] array = (string[])SplitString(TrimString(s), new string[]
+            string[] parts = (string[])SplitString(TrimString(s), new string[]
             {
                 (string)GetIndexedValue(LoadString(5560), 59463)
             }, StringSplitOptions.None);
-            byte[] array2 = new byte[4];
-            byte[] array3 = new byte[array.Length - 4];
-            array2[0] = ParseHexByte(array[0], 16);
-            array2[1] = ParseHexByte(array[1], 16);
-            array2[2] = ParseHexByte(array[array.Length - 2], 16);
-            array2[3] = ParseHexByte(array[array.Length - 1], 16);
-            for (int i = 0; i < array3.Length; i++)
+            byte[] key = new byte[4];
+            byte[] data = new byte[parts.Length - 4];
+            key[0] = ParseHexByte(parts[0], 16);
+            key[1] = ParseHexByte(parts[1], 16);
+            key[2] = ParseHexByte(parts[parts.Length - 2], 16);
+            key[3] = ParseHexByte(parts[parts.Length - 1], 16);
+            for (int i = 0; i < data.Length; i++)
             {
-                array3[i] = (byte)((ParseHexByte(array[i + 2], 16) ^ array2[i % array2.Length]) & 255);
+                data[i] = (byte)((ParseHexByte(parts[i + 2], 16) ^ key[i % key.Length]) & 255);
             }
-            return array3;
+            return data;
         }
 
         public static byte[] mDecrypt(byte[] b)
         {
-            byte[] array = new byte[b.Length];
-            int num = b.Length;
-            for (int i = 0; i < num; i++)
+            byte[] result = new byte[b.Length];
+            int length = b.Length;
+            for (int i = 0; i < length; i++)
             {
-                array[i] = (byte)((b[i] ^ dataKey[i % dataKey.Length]) & 255);
+                result[i] = (byte)((b[i] ^ dataKey[i % dataKey.Length]) & 255);
             }
-            return array;
+            return result;
         }
 
         internal static object LoadString(int b)
