@@ -40,7 +40,7 @@ namespace CyleDor.MJUIContent
 
         private bool loop_DoWork(IntPtr hWnd, BackgroundWorker bgWorker)
         {
-            IntPtr hWndlabel = IntPtr.Zero;
+            IntPtr hWndTotal = IntPtr.Zero;
             IntPtr hWndProgress = IntPtr.Zero;
 
             int nStep = 0;
@@ -52,20 +52,20 @@ namespace CyleDor.MJUIContent
                 if (++nStep > 1000) return false;
 
                 System.Threading.Thread.Sleep(10);
-                hWndlabel = MJWin32.FindWindowEx(hWnd, IntPtr.Zero, "msctls_progress32", null);
+                hWndTotal = MJWin32.FindWindowEx(hWnd, IntPtr.Zero, "msctls_progress32", null);
 
-                if (hWndlabel != IntPtr.Zero)
+                if (hWndTotal != IntPtr.Zero)
                 {
                     break;
                 }
             }
 
-            // Searching after hWndlabel returns the next progress bar child. hWndlabel is the
+            // Searching after hWndTotal returns the next progress bar child. hWndTotal is the
             // first one found.
-            hWndProgress = MJWin32.FindWindowEx(hWnd, hWndlabel, "msctls_progress32", null);
+            hWndProgress = MJWin32.FindWindowEx(hWnd, hWndTotal, "msctls_progress32", null);
 
             MJWin32.RECT winProgress = new MJWin32.RECT();
-            MJWin32.RECT winLabel = new MJWin32.RECT();
+            MJWin32.RECT winTotal = new MJWin32.RECT();
 
             int nDivider = 4;
             int nValuePercentage = 0;
@@ -77,14 +77,14 @@ namespace CyleDor.MJUIContent
             while (true)
             {
                 MJWin32.GetWindowRect(hWndProgress, ref winProgress);
-                MJWin32.GetWindowRect(hWndlabel, ref winLabel);
+                MJWin32.GetWindowRect(hWndTotal, ref winTotal);
 
                 int nProgressWidth = winProgress.right - winProgress.left;
-                int nwidth = winLabel.right - winLabel.left;
+                int nTotalWidth = winTotal.right - winTotal.left;
 
                 // Widths of 410 or more on both measures report 100 for current and total, and end
                 // the loop.
-                if (nProgressWidth >= 410 && nwidth >= 410)
+                if (nProgressWidth >= 410 && nTotalWidth >= 410)
                 {
                     bgWorker.ReportProgress(100, DorbeRio.PROGRESS_SEPARATE.CURRENT_PERCENTAGE);
                     bgWorker.ReportProgress(100, DorbeRio.PROGRESS_SEPARATE.TOTAL_PERCENTAGE);
@@ -93,7 +93,7 @@ namespace CyleDor.MJUIContent
 
                 // Pixel widths are divided by 4 to give the reported values, so a width of 200
                 // reports 50.
-                nTotalPercentage = DivideIfPositive(nwidth, nDivider);
+                nTotalPercentage = DivideIfPositive(nTotalWidth, nDivider);
                 nValuePercentage = DivideIfPositive(nProgressWidth, nDivider);
 
                 if (nValuePercentage != nCountPercentage)

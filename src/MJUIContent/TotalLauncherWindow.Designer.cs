@@ -75,7 +75,7 @@ namespace CyleDor.MJUIContent
             SetMouseLeaveHandler(buttonConnect, null);
             SetControlSize(buttonConnect, new System.Drawing.Size(102, 104));
             SetControlTabIndex(buttonConnect, 3);
-            AddUserControlLoadHandler(buttonConnect, new System.EventHandler(OnLoadNoop));
+            AddUserControlLoadHandler(buttonConnect, new System.EventHandler(OnConnectLoad));
             AddControlMouseClickHandler(buttonConnect, new System.Windows.Forms.MouseEventHandler(StartBackgroundLaunch));
 
             // buttonHomepage
@@ -92,7 +92,7 @@ namespace CyleDor.MJUIContent
             SetControlSize(buttonHomepage, new System.Drawing.Size(103, 25));
             SetControlTabIndex(buttonHomepage, 0);
             AddControlMouseClickHandler(buttonHomepage, new System.Windows.Forms.MouseEventHandler(OpenHomepage));
-            AddControlMouseDownHandler(buttonHomepage, new System.Windows.Forms.MouseEventHandler(OnMouseNoopOne));
+            AddControlMouseDownHandler(buttonHomepage, new System.Windows.Forms.MouseEventHandler(OnHomepageMouseDown));
 
             // buttonClose
             SetControlBackColor(buttonClose, GetTransparentColor());
@@ -153,7 +153,7 @@ namespace CyleDor.MJUIContent
             SetControlSize(buttonPatch, new System.Drawing.Size(99, 23));
             SetControlTabIndex(buttonPatch, 256);
             AddControlMouseClickHandler(buttonPatch, new System.Windows.Forms.MouseEventHandler(OnPatchClick));
-            AddControlMouseDownHandler(buttonPatch, new System.Windows.Forms.MouseEventHandler(OnMouseNoopFour));
+            AddControlMouseDownHandler(buttonPatch, new System.Windows.Forms.MouseEventHandler(OnPatchMouseDown));
 
             // buttonRefresh
             SetControlBackColor(buttonRefresh, GetTransparentColor());
@@ -199,7 +199,7 @@ namespace CyleDor.MJUIContent
             SetControlSize(buttonFastPing, new System.Drawing.Size(119, 46));
             SetControlTabIndex(buttonFastPing, 262);
             AddControlMouseClickHandler(buttonFastPing, new System.Windows.Forms.MouseEventHandler(BeginFastPingDownload));
-            AddControlMouseDownHandler(buttonFastPing, new System.Windows.Forms.MouseEventHandler(OnMouseNoopTwo));
+            AddControlMouseDownHandler(buttonFastPing, new System.Windows.Forms.MouseEventHandler(OnFastPingMouseDown));
 
             // buttonRelaunch
             SetControlBackColor(buttonRelaunch, GetTransparentColor());
@@ -215,7 +215,7 @@ namespace CyleDor.MJUIContent
             SetControlSize(buttonRelaunch, new System.Drawing.Size(119, 46));
             SetControlTabIndex(buttonRelaunch, 263);
             AddControlMouseClickHandler(buttonRelaunch, new System.Windows.Forms.MouseEventHandler(StopAndRelaunch));
-            AddControlMouseDownHandler(buttonRelaunch, new System.Windows.Forms.MouseEventHandler(OnMouseNoopThree));
+            AddControlMouseDownHandler(buttonRelaunch, new System.Windows.Forms.MouseEventHandler(OnRelaunchMouseDown));
 
             // buttonCleanRelaunch
             SetControlBackColor(buttonCleanRelaunch, GetTransparentColor());
@@ -230,7 +230,7 @@ namespace CyleDor.MJUIContent
             SetMouseLeaveHandler(buttonCleanRelaunch, null);
             SetControlSize(buttonCleanRelaunch, new System.Drawing.Size(65, 61));
             SetControlTabIndex(buttonCleanRelaunch, 264);
-            AddUserControlLoadHandler(buttonCleanRelaunch, new System.EventHandler(OnEventNoopThree));
+            AddUserControlLoadHandler(buttonCleanRelaunch, new System.EventHandler(OnCleanRelaunchLoad));
             AddControlMouseClickHandler(buttonCleanRelaunch, new System.Windows.Forms.MouseEventHandler(CloseAndRelaunch));
 
             // labelMessage
@@ -290,7 +290,7 @@ namespace CyleDor.MJUIContent
             SetMouseLeaveHandler(loadingGif, null);
             SetControlSize(loadingGif, new System.Drawing.Size(401, 228));
             SetControlTabIndex(loadingGif, 268);
-            AddUserControlLoadHandler(loadingGif, new System.EventHandler(OnEventNoopTwo));
+            AddUserControlLoadHandler(loadingGif, new System.EventHandler(OnLoadingGifLoad));
 
             // buttonDownload
             SetControlBackColor(buttonDownload, GetTransparentColor());
@@ -350,7 +350,7 @@ namespace CyleDor.MJUIContent
             SetControlNameValue(this, TransformValue(ResolveConstant(4190), 60741));
             AddFormClosingHandler(this, new System.Windows.Forms.FormClosingEventHandler(OnFormClosingGuard));
             AddFormLoadHandler(this, new System.EventHandler(OnWindowLoad));
-            AddFormShownHandler(this, new System.EventHandler(OnEventNoopOne));
+            AddFormShownHandler(this, new System.EventHandler(OnWindowShown));
             ResumeControlLayout(this, false);
         }
     }

@@ -239,35 +239,35 @@ namespace CyleDor.MJUIContent
             statusToolTip.Show(labelMessage.LabelMessage, buttonDownload);
         }
 
-        private void OnLoadNoop(object sender, EventArgs e)
+        private void OnConnectLoad(object sender, EventArgs e)
         {
         }
 
-        private void OnEventNoopOne(object sender, EventArgs e)
+        private void OnWindowShown(object sender, EventArgs e)
         {
         }
 
-        private void OnEventNoopTwo(object sender, EventArgs e)
+        private void OnLoadingGifLoad(object sender, EventArgs e)
         {
         }
 
-        private void OnEventNoopThree(object sender, EventArgs e)
+        private void OnCleanRelaunchLoad(object sender, EventArgs e)
         {
         }
 
-        private void OnMouseNoopOne(object sender, MouseEventArgs e)
+        private void OnHomepageMouseDown(object sender, MouseEventArgs e)
         {
         }
 
-        private void OnMouseNoopTwo(object sender, MouseEventArgs e)
+        private void OnFastPingMouseDown(object sender, MouseEventArgs e)
         {
         }
 
-        private void OnMouseNoopThree(object sender, MouseEventArgs e)
+        private void OnRelaunchMouseDown(object sender, MouseEventArgs e)
         {
         }
 
-        private void OnMouseNoopFour(object sender, MouseEventArgs e)
+        private void OnPatchMouseDown(object sender, MouseEventArgs e)
         {
         }
     }
