@@ -81,10 +81,10 @@ namespace CyleDor.Connector
 
         public bool isValid(string url)
         {
-            return this.isInclude() == false && this.isCrcValid(url) == true;
+            return this.isIncomplete() == false && this.isCrcValid(url) == true;
         }
 
-        private bool isInclude()
+        private bool isIncomplete()
         {
             if (DLL == null) return true;
             if (Launcher == null) return true;
@@ -93,9 +93,9 @@ namespace CyleDor.Connector
             return string.IsNullOrEmpty(CRC);
         }
 
-        private bool isCrcValid(string b)
+        private bool isCrcValid(string url)
         {
-            return MJCryptor.toHashString(MJCryptor.uEncryptL(b)).CompareTo(CRC) == 0;
+            return MJCryptor.toHashString(MJCryptor.uEncryptL(url)).CompareTo(CRC) == 0;
         }
 
         public void dispose()

@@ -82,7 +82,7 @@ namespace CyleDor.MJCommons
 
         private void decodingFile(ZipInputStream zip, byte[] data, FileInfo info)
         {
-            using (var streamReader = info.Create())
+            using (var output = info.Create())
             {
                 while (true)
                 {
@@ -91,7 +91,7 @@ namespace CyleDor.MJCommons
                     int size = zip.Read(data, 0, data.Length);
                     if (size > 0)
                     {
-                        streamReader.Write(data, 0, size);
+                        output.Write(data, 0, size);
                     }
                     else
                     {
@@ -99,7 +99,7 @@ namespace CyleDor.MJCommons
                     }
                 }
 
-                streamReader.Close();
+                output.Close();
             }
         }
 

@@ -99,7 +99,7 @@ namespace CyleDor.MJUIContent
 			object result = GetWorkerResult(e);
 			// Only a result that is an onProgressCompleted is called back. A null or any other
 			// result is ignored.
-			if (result != null && result is onProgressCompleted)
+			if (result is onProgressCompleted)
 			{
 				InvokeProgressCompleted(result as onProgressCompleted, null);
 			}

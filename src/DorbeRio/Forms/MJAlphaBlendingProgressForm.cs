@@ -65,10 +65,10 @@ namespace CyleDor.DorbeRio.Forms
         }
         public void doProgress(DoWorkEventHandler handler)
         {
-            BackgroundWorker _Work = new BackgroundWorker();
+            BackgroundWorker worker = new BackgroundWorker();
 
-            _Work.DoWork += handler;
-            doProgress(_Work);
+            worker.DoWork += handler;
+            doProgress(worker);
         }
 
         BackgroundWorker _Work;
