@@ -141,19 +141,19 @@ namespace CyleDor.MJUIContent
 				{
 					return;
 				}
-				MJIPv4 minipv = null;
+				MJIPv4 address = null;
 				// A selected index that is out of range, or an entry that is not an MJIPv4, ends
 				// the method without connecting.
 				try
 				{
-					minipv = (MJIPv4)((object[])GetAddresses(GetServerInformation(GetCommunicatorInstance())))[GetLastSelect(selectWindow)];
+					address = (MJIPv4)((object[])GetAddresses(GetServerInformation(GetCommunicatorInstance())))[GetLastSelect(selectWindow)];
 				}
 				catch (Exception)
 				{
 					return;
 				}
 				MJL1Connector mjl1Connector = new MJL1Connector();
-				SetConnectorAddress(mjl1Connector, minipv);
+				SetConnectorAddress(mjl1Connector, address);
 				RunConnector(mjl1Connector);
 			}
 			finally
